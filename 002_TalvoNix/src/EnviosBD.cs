@@ -13,7 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using EntitiesUpload;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UteisUpload;
 
 namespace TalvoNix

@@ -4,7 +4,7 @@
  * from MetodosAuxiliares.ConnectionString.
  */
 using System.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UteisUpload;
 
 namespace TalvoNix

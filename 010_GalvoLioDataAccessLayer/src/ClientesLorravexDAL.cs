@@ -1,5 +1,5 @@
 #region Diretivas
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Entities;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using GalvoLio.Uteis;
 using Uteis = GalvoLio.Uteis;
 //Bibliotecas

@@ -9,7 +9,7 @@ using MelvoLio.Aplicacao;
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
 using MelvoLio.LorravexWCF;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Forms;
 
 namespace MelvoLio

@@ -4,7 +4,7 @@ namespace DaldeLix
     using System.Data.Odbc;
     using System.Data.OleDb;
     using System.Linq;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
 
     /// <summary>
     /// Data access for the project query screens; every query opens its own connection and closes

@@ -1,6 +1,6 @@
 using MelvoLio.Entidades;
 
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 using System;
 using System.Collections.Generic;

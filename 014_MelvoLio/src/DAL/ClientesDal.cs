@@ -1,6 +1,6 @@
 using MelvoLio.NavisWCF;
 
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 
 namespace MelvoLio.DAL

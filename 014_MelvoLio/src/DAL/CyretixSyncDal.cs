@@ -1,4 +1,4 @@
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 using MelvoLio.Entidades;
 

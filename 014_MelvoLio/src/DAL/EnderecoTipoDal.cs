@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MelvoLio.NavisWCF;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using MelvoLio.Entidades;
 using MelvoLio.DAL;
 

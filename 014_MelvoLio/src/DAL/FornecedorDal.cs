@@ -1,6 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using MelvoLio.LorravexWCF;
 
 namespace MelvoLio.DAL

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using MelvoLio.NavisWCF;
 using MelvoLio.Entidades;
 

@@ -2,7 +2,7 @@ using System;
 using System.Data.Odbc;
 using System.Data;
 using System.Linq;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DaldeLix;
 
 namespace SeltaVo.BD
