@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Entities;
-using NavisPertDAL;
+using LorravexPertDAL;
 using DevExpress.XtraTreeList;
 using Uteis;
 using DevExpress.XtraTreeList.Nodes;
@@ -44,8 +44,8 @@ namespace SellaVik
             RepositorioFBDal repFb = new RepositorioFBDal();
             // Phases are added to the tree in PertOrdem order. The same ordered sequence is passed
             // to the critical-path step at the end.
-            IOrderedEnumerable<Atividade> fases = repFb.CarregaFasesNavisGe(idProjeto).OrderBy(f => f.PertOrdem);
-            List<Atividade> tarefas = repFb.CarregaTarefasNavisGe(idProjeto);
+            IOrderedEnumerable<Atividade> fases = repFb.CarregaFasesLorravexGe(idProjeto).OrderBy(f => f.PertOrdem);
+            List<Atividade> tarefas = repFb.CarregaTarefasLorravexGe(idProjeto);
 
             foreach (Atividade fase in fases)
             {
@@ -95,10 +95,10 @@ namespace SellaVik
     public void RecalculaPertPorProjetoFasesTarefas(int idProjeto)
     {
       RepositorioFBDal repFb = new RepositorioFBDal();
-      List<Feriados> Listferiados = repFb.CarregaFeriadosNavisGe();
-      ConfiguracaoDiasUteisNavisGe conf = repFb.CarregaConfiguracaoDeDiasUteisNavisGe();
-      List<Atividade> fases = repFb.CarregaFasesNavisGe(idProjeto);
-      List<Atividade> tarefas = repFb.CarregaTarefasNavisGe(idProjeto);
+      List<Feriados> Listferiados = repFb.CarregaFeriadosLorravexGe();
+      ConfiguracaoDiasUteisLorravexGe conf = repFb.CarregaConfiguracaoDeDiasUteisLorravexGe();
+      List<Atividade> fases = repFb.CarregaFasesLorravexGe(idProjeto);
+      List<Atividade> tarefas = repFb.CarregaTarefasLorravexGe(idProjeto);
 
       foreach (Atividade fase in fases)
       {
@@ -114,12 +114,12 @@ namespace SellaVik
           // The phase duration counts working days across the span of its tasks, using the loaded
           // holidays and configuration. It is assigned only to the phase objects loaded in this
           // method, and nothing is written back to the database here.
-          fase.Duracao = MetodosAuxiliares.DiasUteisNavisGE(minDtInicio.DtInicio, maxDtFim.DtTermino, Listferiados, conf);
+          fase.Duracao = MetodosAuxiliares.DiasUteisLorravexGE(minDtInicio.DtInicio, maxDtFim.DtTermino, Listferiados, conf);
         }
         else
         {
           // With no tasks, the duration is taken from the phase's own dates.
-          fase.Duracao = MetodosAuxiliares.DiasUteisNavisGE(fase.DtInicio, fase.DtTermino, Listferiados, conf);
+          fase.Duracao = MetodosAuxiliares.DiasUteisLorravexGE(fase.DtInicio, fase.DtTermino, Listferiados, conf);
         }
       }
     }
@@ -174,13 +174,13 @@ namespace SellaVik
         public List<Atividade> CarregaFasesNaoVinculadasNavisGe(Int32 idProjeto, Int32 seqPai)
         {
             RepositorioFBDal repFb = new RepositorioFBDal();
-            return repFb.CarregaFasesNaoVinculadasNavisGe(idProjeto, seqPai);
+            return repFb.CarregaFasesNaoVinculadasLorravexGe(idProjeto, seqPai);
         }
 
         public List<Atividade> CarregaTarefasNaoVinculadasNavisGe(Int32 idProjeto, Int32 seqPai, Int32 seqFase)
         {
             RepositorioFBDal repFb = new RepositorioFBDal();
-            return repFb.CarregaTarefasNaoVinculadasNavisGe(idProjeto, seqPai, seqFase);
+            return repFb.CarregaTarefasNaoVinculadasLorravexGe(idProjeto, seqPai, seqFase);
         }
 
         #endregion
@@ -230,25 +230,25 @@ namespace SellaVik
         public List<Atividade> CarregaFasesNavisGe(Int32 idProjeto)
         {
             RepositorioFBDal repFb = new RepositorioFBDal();
-            return repFb.CarregaFasesNavisGe(idProjeto);
+            return repFb.CarregaFasesLorravexGe(idProjeto);
         }
 
         public Atividade CarregaFaseNavisGe(Int32 sequencia)
         {
             RepositorioFBDal repFb = new RepositorioFBDal();
-            return repFb.CarregaFaseNavisGe(sequencia);
+            return repFb.CarregaFaseLorravexGe(sequencia);
         }
 
         public List<Atividade> CarregaTarefasNavisGe(Int32 idProjeto)
         {
             RepositorioFBDal repFb = new RepositorioFBDal();
-            return repFb.CarregaTarefasNavisGe(idProjeto);
+            return repFb.CarregaTarefasLorravexGe(idProjeto);
         }
 
         public Atividade CarregaTarefaNavisGe(Int32 sequencia)
         {
             RepositorioFBDal repFb = new RepositorioFBDal();
-            return repFb.CarregaTarefaNavisGe(sequencia);
+            return repFb.CarregaTarefaLorravexGe(sequencia);
         }
 
         #endregion

@@ -87,13 +87,13 @@ namespace SellaVik
                             // is applied.
                             if (faseFilhoLista[0].Isinal != string.Empty)
                             {
-                                listFases[i].DtInicio = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(dtInicio.DtInicio, faseFilhoLista[0].Isinal, faseFilhoLista[0].Tvalor); ;
+                                listFases[i].DtInicio = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(dtInicio.DtInicio, faseFilhoLista[0].Isinal, faseFilhoLista[0].Ivalor); ;
                                 listFases[i].DtTermino = dtTermino.DtTermino;
                             }
                             else if (faseFilhoLista[0].Tsinal != string.Empty)
                             {
                                 listFases[i].DtInicio = dtInicio.DtInicio;
-                                listFases[i].DtTermino = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(dtTermino.DtTermino, faseFilhoLista[0].Isinal, faseFilhoLista[0].Tvalor); ;
+                                listFases[i].DtTermino = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(dtTermino.DtTermino, faseFilhoLista[0].Tsinal, faseFilhoLista[0].Tvalor); ;
                             }
                             else
                             {
@@ -115,11 +115,11 @@ namespace SellaVik
 
                         if (faseFilhoLista[0].Isinal != string.Empty)
                         {
-                            listFases[i].DtInicio = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(listFases[i].DtInicio, faseFilhoLista[0].Isinal, faseFilhoLista[0].Tvalor);
+                            listFases[i].DtInicio = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(listFases[i].DtInicio, faseFilhoLista[0].Isinal, faseFilhoLista[0].Ivalor);
                         }
                         else if (faseFilhoLista[0].Tsinal != string.Empty)
                         {
-                            listFases[i].DtTermino = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(listFases[i].DtTermino, faseFilhoLista[0].Isinal, faseFilhoLista[0].Tvalor);
+                            listFases[i].DtTermino = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(listFases[i].DtTermino, faseFilhoLista[0].Tsinal, faseFilhoLista[0].Tvalor);
                         }
 
                         listFases[i].Duracao = MetodosAuxiliares.DiasUteisLorravexGE(listFases[i].DtInicio, listFases[i].DtTermino, listFeriados, config); ;
@@ -177,11 +177,11 @@ namespace SellaVik
                         {
                             if (tarefa_faseFilhoLista[0].Isinal != string.Empty)
                             {
-                                tarefas[j].DtInicio = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(tarefas[j].DtInicio, tarefa_faseFilhoLista[0].Isinal, tarefa_faseFilhoLista[0].Tvalor); ;
+                                tarefas[j].DtInicio = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(tarefas[j].DtInicio, tarefa_faseFilhoLista[0].Isinal, tarefa_faseFilhoLista[0].Ivalor); ;
                             }
                             else if (tarefa_faseFilhoLista[0].Tsinal != string.Empty)
                             {
-                                tarefas[j].DtTermino = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(tarefas[j].DtTermino, tarefa_faseFilhoLista[0].Isinal, tarefa_faseFilhoLista[0].Tvalor); ;
+                                tarefas[j].DtTermino = MetodosAuxiliares.CalculaDataConformeConfigPredecessor(tarefas[j].DtTermino, tarefa_faseFilhoLista[0].Tsinal, tarefa_faseFilhoLista[0].Tvalor); ;
                             }
                         }
 

@@ -402,9 +402,10 @@ namespace Uteis
             {
                 string Server = GetIniValue("Configuracao", "Server", iniFilePatch);
                 string DataBase = GetIniValue("Configuracao", "DataBase", iniFilePatch);
+                string Password = GetIniValue("Configuracao", "Password", iniFilePatch);
                 if ((Server != string.Empty) && (DataBase != string.Empty))
                 {
-                    ConnectionStr = "Server=" + Server + "; DataBase=" + DataBase + ";UserId=SYSDBA; Pwd=PASSWORD_PLACEHOLDER";
+                    ConnectionStr = "Server=" + Server + "; DataBase=" + DataBase + ";UserId=SYSDBA; Password=" + Password;
                 }
             }
             else
