@@ -10,3 +10,5 @@ for p in 001_EntitiesUpload/EntitiesUpload.csproj 006_UteisUpload/UteisUpload.cs
 done
 isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb -i examples/PertExemplo/dados.sql
 (cd examples/PertExemplo/bin/Debug && mono PertExemplo.exe)
+dotnet build tests/SuiteTests/SuiteTests.csproj -nologo -v q
+mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/SuiteTests/bin/Debug/SuiteTests.dll -parallel none -noshadow
