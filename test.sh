@@ -6,12 +6,21 @@ cd "$(dirname "$0")"
 export LANG=pt_BR.UTF-8 MONO_IOMAP=all
 for p in 001_EntitiesUpload/EntitiesUpload.csproj 006_UteisUpload/UteisUpload.csproj 002_TalvoNix/TalvoNix.csproj \
          004_Entities/Entities.csproj 007_GalvoLioUteis/GalvoLio.Uteis.csproj examples/PertExemplo/PertExemplo.csproj \
-         examples/FilaExemplo/FilaExemplo.csproj; do
+         examples/FilaExemplo/FilaExemplo.csproj 014_MelvoLio/MelvoLio.csproj stubs/ServiceNavisWeb/ServiceNavisWeb.csproj; do
   dotnet build "$p" -nologo -v q
 done
 isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb -i examples/PertExemplo/dados.sql
 (cd examples/PertExemplo/bin/Debug && mono PertExemplo.exe)
 isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb -i examples/FilaExemplo/dados.sql
 (cd examples/FilaExemplo/bin && mono Debug/FilaExemplo.exe)
+# MelvoLio from its start against the web-service stand-in: the queue rows reach the stand-in and
+# get their status back; the stand-in's time entry lands in DR_LOG / DR_OPERACAO.
+isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb -i tests/MelvoLio/dados.sql
+sleep infinity | mono stubs/ServiceNavisWeb/bin/Debug/ServiceNavisWeb.exe tests/MelvoLio/operacoes.xml &
+sleep 3
+(cd 014_MelvoLio/bin/Debug && timeout 15 xvfb-run -a mono MelvoLio.exe 2 || [ $? = 124 ])
+pkill -f ServiceNavisWeb.exe
+echo "SELECT ENTIDADE, ACAO, STATUS, DESCR_EVENTO FROM ASMSYNC; SELECT USUARIO, HORAENTRADA, HORASAIDA, TEMPOMINUTOS FROM DR_LOG;
+SELECT USUARIO, CLIENTE, TIPOAPROP, PROJETO, VALORTOTAL FROM DR_OPERACAO;" | isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb
 dotnet build tests/SuiteTests/SuiteTests.csproj -nologo -v q
-mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/SuiteTests/bin/Debug/SuiteTests.dll -parallel none -noshadow
+xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/SuiteTests/bin/Debug/SuiteTests.dll -parallel none -noshadow

@@ -148,7 +148,7 @@ namespace MelvoLio
                                 // service receives the address: "C" client, "F" supplier, "O"
                                 // contact. A null result or any other letter skips the row without
                                 // changing its status, so it remains in the queue state it had.
-                                string tipoPessoa = dal.BuscarPessoaPorEndereco(env.SequenciaNavis);
+                                string tipoPessoa = dal.BuscarPessoaPorEndereco(env.SequenciaLorravex);
                                 if (tipoPessoa != null)
                                 {
                                     switch (tipoPessoa)
@@ -188,7 +188,7 @@ namespace MelvoLio
                             {
                                 // A null or unknown type leaves the row untouched, as with
                                 // addresses.
-                                string tipoPessoa = dal.BuscarPessoaPorTelefone(env.SequenciaNavis);
+                                string tipoPessoa = dal.BuscarPessoaPorTelefone(env.SequenciaLorravex);
                                 if (tipoPessoa != null)
                                 {
                                     switch (tipoPessoa)
@@ -226,7 +226,7 @@ namespace MelvoLio
                             }
                             else
                             {
-                                string tipoPessoa = dal.BuscarPessoaPorOutroContato(env.SequenciaNavis);
+                                string tipoPessoa = dal.BuscarPessoaPorOutroContato(env.SequenciaLorravex);
                                 if (tipoPessoa != null)
                                 {
                                     switch (tipoPessoa)
@@ -264,7 +264,7 @@ namespace MelvoLio
                             }
                             else
                             {
-                                string tipoPessoa = dal.BuscarPessoaPorSite(env.SequenciaNavis);
+                                string tipoPessoa = dal.BuscarPessoaPorSite(env.SequenciaLorravex);
                                 if (tipoPessoa != null)
                                 {
                                     switch (tipoPessoa)

@@ -25,7 +25,7 @@ namespace MelvoLio
                     int segundos = 0;
                     if (int.TryParse(Parametros[0], out segundos))
                     {
-                        Uteis.ConnectionString = Uteis.RetornaStringConnectionFireBirdNavisGe();
+                        Uteis.ConnectionString = Uteis.RetornaStringConnectionFireBirdLorravexGe();
 
                         // An empty connection string ends startup silently, with no message.
                         if (Uteis.ConnectionString != string.Empty)

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using MelvoLio.Aplicacao;
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Forms;
 

@@ -1,7 +1,7 @@
 using System;
 using MelvoLio.Entidades;
 using MelvoLio.DAL;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 
 namespace MelvoLio.Aplicacao
 {
@@ -23,7 +23,7 @@ namespace MelvoLio.Aplicacao
                 // gone.
                 if (cyretix.Acao == "DELETE")
                 {
-                    using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                     {
                         wcf.Open();
                         r1 = wcf.DeleteCliente(cyretix.SequenciaLorravex, Uteis.Token);
@@ -31,19 +31,19 @@ namespace MelvoLio.Aplicacao
                 }
                 else
                 {
-                    NGES_Cliente o1 = da.ClientesLorravexGe(cyretix.SequenciaLorravex);
+                    NGES_Cliente o1 = da.ClientesNavisGe(cyretix.SequenciaLorravex);
                     // An action other than "UPDATE" or "INSERT" returns an empty result.
                     switch (cyretix.Acao)
                     {
                         case "UPDATE":
-                            using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                             {
                                 wcf.Open();
                                 r1 = wcf.UpdateCliente(o1, Uteis.Token);
                             }
                             break;
                         case "INSERT":
-                            using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                             {
                                 wcf.Open();
                                 r1 = wcf.InsertCliente(o1, Uteis.Token);
@@ -70,13 +70,13 @@ namespace MelvoLio.Aplicacao
             CyretixSyncSR r1 = new CyretixSyncSR();
             // This read sits outside the try, so a database failure or timeout here is not turned
             // into the timeout result.
-            NGES_Endereco e1 = da.EnderecoClientesLorravexGe(cyretix.SequenciaLorravex);            
+            NGES_Endereco e1 = da.EnderecoClientesNavisGe(cyretix.SequenciaLorravex);            
             try
             {
                 switch (cyretix.Acao)
                 {
                     case "UPDATE":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             // pessoa_id is read from e1, so a missing address makes this line
@@ -85,7 +85,7 @@ namespace MelvoLio.Aplicacao
                         }
                         break;
                     case "INSERT":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             r1 = wcf.InsertEnderecoCliente(e1, Uteis.Token, e1.pessoa_id);
@@ -109,14 +109,14 @@ namespace MelvoLio.Aplicacao
         public CyretixSyncSR EnvioTelefoneCliente(CyretixSYNC cyretix)
         {
             ClientesDal da = new ClientesDal();
-            NGES_Telefone t1 = da.TelefoneClientesLorravexGe(cyretix.SequenciaLorravex);
+            NGES_Telefone t1 = da.TelefoneClientesNavisGe(cyretix.SequenciaLorravex);
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
                 switch (cyretix.Acao)
                 {
                     case "UPDATE":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             // The owner id comes from the phone record, which has to be non-null
@@ -125,7 +125,7 @@ namespace MelvoLio.Aplicacao
                         }
                         break;
                     case "INSERT":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             r1 = wcf.InsertTelefoneCliente(t1, Uteis.Token, t1.pessoa_id);
@@ -148,14 +148,14 @@ namespace MelvoLio.Aplicacao
         public CyretixSyncSR EnvioOutroContatoCliente(CyretixSYNC cyretix)
         {
             ClientesDal da = new ClientesDal();
-            NGES_Outro_Contato c1 = da.OutroContatoClientesLorravexGe(cyretix.SequenciaLorravex);
+            NGES_Outro_Contato c1 = da.OutroContatoClientesNavisGe(cyretix.SequenciaLorravex);
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
                 switch (cyretix.Acao)
                 {
                     case "UPDATE":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             // The owner id comes from the contact record.
@@ -163,7 +163,7 @@ namespace MelvoLio.Aplicacao
                         }
                         break;
                     case "INSERT":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             r1 = wcf.InsertOutroContatoCliente(c1, Uteis.Token, c1.pessoa_id);
@@ -186,14 +186,14 @@ namespace MelvoLio.Aplicacao
         public CyretixSyncSR EnvioSiteCliente(CyretixSYNC cyretix)
         {
             ClientesDal da = new ClientesDal();
-            NGES_Site s1 = da.SiteClientesLorravexGe(cyretix.SequenciaLorravex);
+            NGES_Site s1 = da.SiteClientesNavisGe(cyretix.SequenciaLorravex);
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
                 switch (cyretix.Acao)
                 {
                     case "UPDATE":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             // The owner id comes from the site record.
@@ -201,7 +201,7 @@ namespace MelvoLio.Aplicacao
                         }
                         break;
                     case "INSERT":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             r1 = wcf.InsertSiteCliente(s1, Uteis.Token, s1.pessoa_id);

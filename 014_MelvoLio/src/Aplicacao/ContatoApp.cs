@@ -1,7 +1,6 @@
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
-using MelvoLio.Visao;
+using MelvoLio.NavisWCF;
 using System;
 
 namespace MelvoLio.Aplicacao
@@ -34,7 +33,7 @@ namespace MelvoLio.Aplicacao
                 {
                     // DELETE sends only the key and token, so the local row is not read; it may
                     // already be gone.
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         cyretixRetorno = cliente.DeleteContato(cyretix.SequenciaLorravex, Uteis.Token);
@@ -46,7 +45,7 @@ namespace MelvoLio.Aplicacao
                     NGES_Contato dadosContato = appContato.ContatoLorravexGe(cyretix.SequenciaLorravex);
                     // A client is created and disposed for each call, so no connection is kept
                     // between sync entries.
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         // An action other than INSERT, UPDATE or DELETE matches no case, and the
@@ -92,7 +91,7 @@ namespace MelvoLio.Aplicacao
                 //Delet do Send
                 if (cyretix.Acao == "DELETE")
                 {
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         // On DELETE the channel is opened and closed without a service call, so
                         // the default result is returned.
@@ -103,7 +102,7 @@ namespace MelvoLio.Aplicacao
                 {
                     //Busca os dados do Endereco LorravexGerencial que foram atualizados no sync.
                     NGES_Endereco dadosEnderecoContato = appContato.EnderecoLorravexGe(cyretix.SequenciaLorravex);
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         switch (cyretix.Acao)
@@ -150,7 +149,7 @@ namespace MelvoLio.Aplicacao
                 //Delet do Send
                 if (cyretix.Acao == "DELETE")
                 {
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         // DELETE only opens and closes the channel here; no delete request is
                         // sent.
@@ -161,7 +160,7 @@ namespace MelvoLio.Aplicacao
                 {
                     //Busca os dados do Telefone LorravexGerencial que foram atualizados no sync.
                     NGES_Telefone dadosTelefoneContato = appContato.TelefoneLorravexGe(cyretix.SequenciaLorravex);
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         switch (cyretix.Acao)
@@ -201,7 +200,7 @@ namespace MelvoLio.Aplicacao
                 //Delet do Send
                 if (cyretix.Acao == "DELETE")
                 {
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         // DELETE only opens and closes the channel here; no delete request is
                         // sent.
@@ -212,7 +211,7 @@ namespace MelvoLio.Aplicacao
                 {
                     //Busca os dados do OutroContato LorravexGerencial que foram atualizados no sync.
                     NGES_Outro_Contato dadosOutroContatoContato = appContato.OutrosContatosLorravexGe(cyretix.SequenciaLorravex);
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         switch (cyretix.Acao)
@@ -255,7 +254,7 @@ namespace MelvoLio.Aplicacao
                 //Delet do Send
                 if (cyretix.Acao == "DELETE")
                 {
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         // DELETE only opens and closes the channel here; no delete request is
                         // sent.
@@ -266,7 +265,7 @@ namespace MelvoLio.Aplicacao
                 {
                     //Busca os dados do Site LorravexGerencial que foram atualizados no sync.
                     NGES_Site dadosSiteContato = appContato.SiteLorravexGe(cyretix.SequenciaLorravex);
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         switch (cyretix.Acao)

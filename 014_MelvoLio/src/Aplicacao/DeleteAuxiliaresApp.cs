@@ -1,7 +1,7 @@
 using System;
 using MelvoLio.Entidades;
 using MelvoLio.DAL;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 
 namespace MelvoLio.Aplicacao
 {
@@ -19,7 +19,7 @@ namespace MelvoLio.Aplicacao
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
-                using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                 {
                     wcf.Open();
                     // The argument order here is token then sequence, the reverse of the client,
@@ -45,7 +45,7 @@ namespace MelvoLio.Aplicacao
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
-                using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                 {
                     wcf.Open();
                     r1 = wcf.DeleteTelefone(Uteis.Token, cyretix.SequenciaLorravex);
@@ -68,7 +68,7 @@ namespace MelvoLio.Aplicacao
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
-                using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                 {
                     wcf.Open();
                     r1 = wcf.DeleteOutroContato(Uteis.Token, cyretix.SequenciaLorravex);
@@ -91,7 +91,7 @@ namespace MelvoLio.Aplicacao
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
-                using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                 {
                     wcf.Open();
                     r1 = wcf.DeleteSite(Uteis.Token, cyretix.SequenciaLorravex);

@@ -1,7 +1,6 @@
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
-using MelvoLio.Visao;
+using MelvoLio.NavisWCF;
 using System;
 
 namespace MelvoLio.Aplicacao
@@ -28,7 +27,7 @@ namespace MelvoLio.Aplicacao
                 if (cyretix.Acao == "DELETE")
                 {
                     // DELETE sends only the key and token; the local row is not read.
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         cyretixRetorno = cliente.DeleteEnderecoTipo(cyretix.SequenciaLorravex, Uteis.Token);
@@ -37,20 +36,20 @@ namespace MelvoLio.Aplicacao
                 else
                 {
                     //Busca os dados do EnderecoTipo LorravexGerencial que foram atualizados no sync.
-                    NGES_Endereco_Tipo dadosEnderecoTipo = appEnderecoTipo.EnderecoTipoLorravexGe(cyretix.SequenciaLorravex);
+                    NGES_Endereco_Tipo dadosEnderecoTipo = appEnderecoTipo.EnderecoTipoNavisGe(cyretix.SequenciaLorravex);
                     // Each case opens its own client, so an unknown action opens no channel and
                     // returns the default result.
                     switch (cyretix.Acao)
                     {
                         case "UPDATE":
-                            using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                             {
                                 cliente.Open();
                                 cyretixRetorno = cliente.UpdateEnderecoTipo(dadosEnderecoTipo, Uteis.Token);
                             }
                             break;
                         case "INSERT":
-                            using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                             {
                                 cliente.Open();
                                 cyretixRetorno = cliente.InsertEnderecoTipo(dadosEnderecoTipo, Uteis.Token);

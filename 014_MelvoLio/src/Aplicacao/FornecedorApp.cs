@@ -1,6 +1,6 @@
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 using System;
 
 namespace MelvoLio.Aplicacao
@@ -28,7 +28,7 @@ namespace MelvoLio.Aplicacao
                 if (cyretix.Acao == "DELETE")
                 {
                     // DELETE sends only the key and token, without reading the local row.
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         cyretixRetorno = cliente.DeleteFornecedor(cyretix.SequenciaLorravex, Uteis.Token);
@@ -42,14 +42,14 @@ namespace MelvoLio.Aplicacao
                     switch (cyretix.Acao)
                     {
                         case "UPDATE":
-                            using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                             {
                                 cliente.Open();
                                 cyretixRetorno = cliente.UpdateFornecedor(dadosFornecedor, Uteis.Token);
                             }
                             break;
                         case "INSERT":
-                            using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                             {
                                 cliente.Open();
                                 cyretixRetorno = cliente.InsertFornecedor(dadosFornecedor, Uteis.Token);
@@ -87,14 +87,14 @@ namespace MelvoLio.Aplicacao
                 switch (cyretix.Acao)
                 {
                     case "UPDATE":
-                        using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                         {
                             cliente.Open();
                             cyretixRetorno = cliente.UpdateEnderecoFornecedor(dadosEnderecoFornecedor, Uteis.Token);
                         }
                         break;
                     case "INSERT":
-                        using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                         {
                             cliente.Open();
                             cyretixRetorno = cliente.InsertEnderecoFornecedor(dadosEnderecoFornecedor, Uteis.Token);
@@ -132,14 +132,14 @@ namespace MelvoLio.Aplicacao
                 switch (cyretix.Acao)
                 {
                     case "UPDATE":
-                        using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                         {
                             cliente.Open();
                             cyretixRetorno = cliente.UpdateTelefoneFornecedor(dadosTelefoneFornecedor, Uteis.Token);
                         }
                         break;
                     case "INSERT":
-                        using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                         {
                             cliente.Open();
                             cyretixRetorno = cliente.InsertTelefoneFornecedor(dadosTelefoneFornecedor, Uteis.Token);
@@ -176,7 +176,7 @@ namespace MelvoLio.Aplicacao
                 switch (cyretix.Acao)
                 {
                     case "UPDATE":
-                        using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                         {
                             cliente.Open();
                             cyretixRetorno = cliente.UpdateOutroContatodoFornecedor(dadosOutroContatoFornecedor, Uteis.Token);
@@ -184,7 +184,7 @@ namespace MelvoLio.Aplicacao
 
                         break;
                     case "INSERT":
-                        using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                         {
                             cliente.Open();
                             cyretixRetorno = cliente.InsertOutroContatodoFornecedor(dadosOutroContatoFornecedor, Uteis.Token);
@@ -221,14 +221,14 @@ namespace MelvoLio.Aplicacao
                 switch (cyretix.Acao)
                 {
                     case "UPDATE":
-                        using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                         {
                             cliente.Open();
                             cyretixRetorno = cliente.UpdateSiteFornecedor(dadosSiteFornecedor, Uteis.Token);
                         }
                         break;
                     case "INSERT":
-                        using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                         {
                             cliente.Open();
                             cyretixRetorno = cliente.InsertSiteFornecedor(dadosSiteFornecedor, Uteis.Token);

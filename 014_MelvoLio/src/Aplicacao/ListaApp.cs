@@ -1,6 +1,6 @@
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 using System;
 using System.Collections.Generic;
 
@@ -30,7 +30,7 @@ namespace MelvoLio.Aplicacao
                 if (cyretix.Acao == "DELETE")
                 {
                     // DELETE sends only the key and token; the local row is not read.
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         cyretixRetorno = cliente.DeleteLista(cyretix.SequenciaLorravex, Uteis.Token);
@@ -43,14 +43,14 @@ namespace MelvoLio.Aplicacao
                     switch (cyretix.Acao)
                     {
                         case "UPDATE":
-                            using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                             {
                                 cliente.Open();
                                 cyretixRetorno = cliente.UpdateLista(dadosLista, Uteis.Token);
                             }
                             break;
                         case "INSERT":
-                            using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                             {
                                 cliente.Open();
                                 cyretixRetorno = cliente.InsertLista(dadosLista, Uteis.Token);
@@ -84,7 +84,7 @@ namespace MelvoLio.Aplicacao
 
             try
             {
-                using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                 {
                     cliente.Open();
                     switch (cyretix.Acao)
@@ -124,7 +124,7 @@ namespace MelvoLio.Aplicacao
             try
             {
 
-                using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                 {
                     cliente.Open();
                     switch (cyretix.Acao)

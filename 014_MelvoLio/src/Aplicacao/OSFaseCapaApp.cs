@@ -1,7 +1,7 @@
 using System;
 using MelvoLio.Entidades;
 using MelvoLio.DAL;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 
 namespace MelvoLio.Aplicacao
 {
@@ -21,7 +21,7 @@ namespace MelvoLio.Aplicacao
                 // exist.
                 if (cyretix.Acao == "DELETE")
                 {
-                    using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                     {
                         wcf.Open();
                         r1 = wcf.DeleteOSFaseCapa(cyretix.SequenciaLorravex, Uteis.Token);
@@ -29,20 +29,20 @@ namespace MelvoLio.Aplicacao
                 }
                 else
                 {
-                    NGES_OS_FaseCapa fac = da.OSFaseCapaLorravexGe(cyretix.SequenciaLorravex);
+                    NGES_OS_FaseCapa fac = da.OSFaseCapaNavisGe(cyretix.SequenciaLorravex);
                     // An action other than "UPDATE" or "INSERT" returns an empty result without
                     // calling the service.
                     switch (cyretix.Acao)
                     {
                         case "UPDATE":
-                            using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                             {
                                 wcf.Open();
                                 r1 = wcf.UpdateOSFaseCapa(fac, Uteis.Token);
                             }
                             break;
                         case "INSERT":
-                            using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                             {
                                 wcf.Open();
                                 r1 = wcf.InsertOSFaseCapa(fac, Uteis.Token);

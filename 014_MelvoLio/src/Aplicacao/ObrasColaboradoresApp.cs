@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
 
@@ -24,7 +24,7 @@ namespace MelvoLio.Aplicacao
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
-                using (ServiceLorravexWebClient s = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient s = new ServiceNavisWebClient())
                 {
                     s.Open();
                     // The list is read only after the channel has opened, so a service that cannot
@@ -52,7 +52,7 @@ namespace MelvoLio.Aplicacao
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
-                using (ServiceLorravexWebClient s = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient s = new ServiceNavisWebClient())
                 {
                     s.Open();
                     o1L = da.ObrasColaboradoresFornecedor(cyretix.SequenciaLorravex);
@@ -78,7 +78,7 @@ namespace MelvoLio.Aplicacao
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
-                using (ServiceLorravexWebClient s = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient s = new ServiceNavisWebClient())
                 {
                     s.Open();
                     o2L = da.ObrasColaboradoresContato(cyretix.SequenciaLorravex);
@@ -104,7 +104,7 @@ namespace MelvoLio.Aplicacao
             CyretixSyncSR r1 = new CyretixSyncSR();
             try
             {
-                using (ServiceLorravexWebClient s = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient s = new ServiceNavisWebClient())
                 {
                     s.Open();
                     o2 = da.ObrasColaboradoresPassado(cyretix.SequenciaLorravex);

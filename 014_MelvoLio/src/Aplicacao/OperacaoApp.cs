@@ -1,6 +1,6 @@
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +20,7 @@ namespace MelvoLio.Aplicacao
             // starts from the same state.
             try
             {
-                using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                 {
                     wcf.Open();
                     listVazia2 = wcf.BuscaApropriacao(Uteis.Token);
@@ -37,7 +37,7 @@ namespace MelvoLio.Aplicacao
                 {
                     // A new channel is opened for each session so that every status report is sent
                     // separately; an exception here is not caught and stops the rest of the loop.
-                    using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                     {
                         wcf.Open();
                         wcf.UpdateStatus(GerarApontamentoApropriacaoLorravexGe(item));
@@ -63,14 +63,14 @@ namespace MelvoLio.Aplicacao
 
                 // A session is stored only when the check returns 0 for that user and range; any
                 // other count rejects it as a duplicate day.
-                if (dal.ValidaApontamentoDia(dt1, dt2, operacao.usuario_lorravex_seq) == 0)
+                if (dal.ValidaApontamentoDia(dt1, dt2, operacao.usuario_navis_seq) == 0)
                 {
                     int? clienteId = null;
                     // A project is optional; when one is given it has to exist, and its client
                     // becomes the client of the cost allocation.
-                    if (operacao.projeto_lorravex_seq.HasValue)
+                    if (operacao.projeto_navis_seq.HasValue)
                     {
-                        List<Dr_Obra> listProjeto = dal.BuscaProjeto(operacao.projeto_lorravex_seq);
+                        List<Dr_Obra> listProjeto = dal.BuscaProjeto(operacao.projeto_navis_seq);
                         if (listProjeto.Any())
                             clienteId = listProjeto.First().Cliente;
                         else
@@ -78,17 +78,17 @@ namespace MelvoLio.Aplicacao
                     }
 
                     // A phase is optional too, but one that is given has to pass validation.
-                    if (operacao.fase_lorravex_seq.HasValue)
-                        if (dal.ValidaFase(operacao.fase_lorravex_seq) == 0)
+                    if (operacao.fase_navis_seq.HasValue)
+                        if (dal.ValidaFase(operacao.fase_navis_seq) == 0)
                             return Uteis.NgesSyncRetorno(1, "Fase inválida", operacao.id, "NGES_Operacao");
 
 
                     NGES_SYNC retorno = new NGES_SYNC();
-                    CF_Usuario usuario =  dCf.BuscaUsuario(operacao.usuario_lorravex_seq);
+                    CF_Usuario usuario =  dCf.BuscaUsuario(operacao.usuario_navis_seq);
                     // The duration is passed both in minutes and in seconds, each computed from
                     // start and end.
                     retorno = dal.InsertApontamento(operacao, usuario, Uteis.DiferencaDatasMinutos(operacao.hora_inicio, operacao.hora_temino), Uteis.DiferencaDatasSegundos(operacao.hora_inicio, operacao.hora_temino));
-                    String tipoapt = TipoApropriacao(operacao.projeto_lorravex_seq, operacao.fase_lorravex_seq, clienteId);
+                    String tipoapt = TipoApropriacao(operacao.projeto_navis_seq, operacao.fase_navis_seq, clienteId);
                     // The cost allocation is written only when the time entry's status_id is not
                     // 0; otherwise the time entry result is returned unchanged.
                     if (retorno.status_id != 0)

@@ -1,7 +1,7 @@
 using System;
 using MelvoLio.Entidades;
 using MelvoLio.DAL;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 
 namespace MelvoLio.Aplicacao
 {
@@ -18,18 +18,18 @@ namespace MelvoLio.Aplicacao
             {
                 // The order is read before the action is checked, so an action not listed still
                 // reads it and returns an empty result.
-                NGES_OrdemServico o1 = da.OrdemServicoLorravexGe(cyretix.SequenciaLorravex);
+                NGES_OrdemServico o1 = da.OrdemServicoNavisGe(cyretix.SequenciaLorravex);
                 switch (cyretix.Acao)
                 {
                     case "UPDATE":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             r1 = wcf.UpdateOrdemServico(o1, Uteis.Token);
                         }
                         break;
                     case "INSERT":
-                        using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                        using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                         {
                             wcf.Open();
                             r1 = wcf.InsertOrdemServico(o1, Uteis.Token);

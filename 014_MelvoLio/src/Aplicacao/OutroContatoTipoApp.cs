@@ -1,7 +1,6 @@
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
-using MelvoLio.Visao;
+using MelvoLio.NavisWCF;
 using System;
 
 namespace MelvoLio.Aplicacao
@@ -28,7 +27,7 @@ namespace MelvoLio.Aplicacao
                 if (cyretix.Acao == "DELETE")
                 {
                     // DELETE sends only the key and token; the local row is not read.
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         cyretixRetorno = cliente.DeleteOutroContatoTipo(cyretix.SequenciaLorravex, Uteis.Token);
@@ -42,14 +41,14 @@ namespace MelvoLio.Aplicacao
                     switch (cyretix.Acao)
                     {
                         case "UPDATE":
-                            using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                             {
                                 cliente.Open();
                                 cyretixRetorno = cliente.UpdateOutroContatoTipo(dadosOutroContatoTipo, Uteis.Token);
                             }
                             break;
                         case "INSERT":
-                            using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                            using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                             {
                                 cliente.Open();
                                 cyretixRetorno = cliente.InsertOutroContatoTipo(dadosOutroContatoTipo, Uteis.Token);

@@ -1,7 +1,6 @@
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
-using MelvoLio.Visao;
+using MelvoLio.NavisWCF;
 using System;
 
 namespace MelvoLio.Aplicacao
@@ -28,7 +27,7 @@ namespace MelvoLio.Aplicacao
                 if (cyretix.Acao == "DELETE")
                 {
                     // DELETE sends only the key and token; the local row is not read.
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         cyretixRetorno = cliente.DeleteProjeto(cyretix.SequenciaLorravex, Uteis.Token);
@@ -37,8 +36,8 @@ namespace MelvoLio.Aplicacao
                 else
                 {
                     //Busca os dados do Projeto LorravexGerencial que foram atualizados no sync.
-                    NGES_Projeto dadosProjeto = appProjeto.ProjetoLorravexGe(cyretix.SequenciaLorravex);
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    NGES_Projeto dadosProjeto = appProjeto.ProjetoNavisGe(cyretix.SequenciaLorravex);
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         // An action that matches no case returns the default result, with the

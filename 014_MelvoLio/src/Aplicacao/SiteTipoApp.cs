@@ -1,7 +1,6 @@
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
-using MelvoLio.Visao;
+using MelvoLio.NavisWCF;
 using System;
 
 namespace MelvoLio.Aplicacao
@@ -31,7 +30,7 @@ namespace MelvoLio.Aplicacao
                 if (cyretix.Acao == "DELETE")
                 {
                     // DELETE sends only the key and token; the local row is not read.
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         cyretixRetorno = cliente.DeleteSiteTipo(cyretix.SequenciaLorravex, Uteis.Token);
@@ -41,7 +40,7 @@ namespace MelvoLio.Aplicacao
                 {
                     //Busca os dados do SiteTipo LorravexGerencial que foram atualizados no sync.
                     NGES_Site_Tipo dadosSiteTipo = appSiteTipo.SiteTipoLorravexGe(cyretix.SequenciaLorravex);
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         // An action that matches no case returns the default result.

@@ -1,7 +1,6 @@
 using MelvoLio.DAL;
 using MelvoLio.Entidades;
-using MelvoLio.LorravexWCF;
-using MelvoLio.Visao;
+using MelvoLio.NavisWCF;
 using System;
 
 namespace MelvoLio.Aplicacao
@@ -27,7 +26,7 @@ namespace MelvoLio.Aplicacao
                 if (cyretix.Acao == "DELETE")
                 {
                     // DELETE sends only the key and token; the local row is not read.
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         cyretixRetorno = cliente.DeleteTarefa(cyretix.SequenciaLorravex, Uteis.Token);
@@ -37,8 +36,8 @@ namespace MelvoLio.Aplicacao
                 {
 
                     //Busca os dados do Tarefa LorravexGerencial que foram atualizados no sync.
-                    NGES_Tarefa dadosTarefa = appTarefa.TarefaLorravexGe(cyretix.SequenciaLorravex);
-                    using (ServiceLorravexWebClient cliente = new ServiceLorravexWebClient())
+                    NGES_Tarefa dadosTarefa = appTarefa.TarefaNavisGe(cyretix.SequenciaLorravex);
+                    using (ServiceNavisWebClient cliente = new ServiceNavisWebClient())
                     {
                         cliente.Open();
                         // An action that matches no case returns the default result, with the

@@ -1,7 +1,7 @@
 using System;
 using MelvoLio.Entidades;
 using MelvoLio.DAL;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 
 namespace MelvoLio.Aplicacao
 {
@@ -18,7 +18,7 @@ namespace MelvoLio.Aplicacao
             {
                 if (cyretix.Acao == "DELETE")
                 {
-                    using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                    using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                     {
                         wcf.Open();
                         r1 = wcf.DeleteTarefaStatus(cyretix.SequenciaLorravex, Uteis.Token);
@@ -28,8 +28,8 @@ namespace MelvoLio.Aplicacao
                 {
                     // The record is read before the channel is opened, and one channel serves both
                     // update and insert.
-                    NGES_TarefaStatus t1 = da.TarefaStatusLorravexGE(cyretix.SequenciaLorravex);
-                    using (ServiceLorravexWebClient wcf = new ServiceLorravexWebClient())
+                    NGES_TarefaStatus t1 = da.TarefaStatusNavisGE(cyretix.SequenciaLorravex);
+                    using (ServiceNavisWebClient wcf = new ServiceNavisWebClient())
                     {
                         wcf.Open();
                         // An unknown action opens the channel but sends nothing and returns an

@@ -26,13 +26,13 @@ namespace MelvoLio.Aplicacao
                     using (ServiceNavisWebClient service = new ServiceNavisWebClient())
                     {
                         service.Open();
-                        retorno = service.DeleteTelefoneTipo(cyretix.SequenciaNavis, Uteis.Token);
+                        retorno = service.DeleteTelefoneTipo(cyretix.SequenciaLorravex, Uteis.Token);
                     }
 
                     return retorno;
                 }
 
-                NGES_Telefone_Tipo obj = telefoneTipoDal.TelefoneTipoNavisGe(cyretix.SequenciaNavis);
+                NGES_Telefone_Tipo obj = telefoneTipoDal.TelefoneTipoNavisGe(cyretix.SequenciaLorravex);
 
                 switch (cyretix.Acao)
                 { 

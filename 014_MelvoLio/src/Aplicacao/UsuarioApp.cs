@@ -24,14 +24,14 @@ namespace MelvoLio.Aplicacao
                     using (ServiceNavisWebClient service = new ServiceNavisWebClient())
                     {
                         service.Open();
-                        retorno = service.DeleteUsuario(cyretix.SequenciaNavis, Uteis.Token);
+                        retorno = service.DeleteUsuario(cyretix.SequenciaLorravex, Uteis.Token);
                     }
                     return retorno;
                 }
 
                 // The queue row's Adicional value is passed on to the user lookup together with
                 // the key.
-                NGES_Usuario obj = usuarioDal.UsuarioNavisGe(cyretix.SequenciaNavis, cyretix.Adicional);
+                NGES_Usuario obj = usuarioDal.UsuarioNavisGe(cyretix.SequenciaLorravex, cyretix.Adicional);
                 
                 using (ServiceNavisWebClient service = new ServiceNavisWebClient())
                 {
@@ -68,7 +68,7 @@ namespace MelvoLio.Aplicacao
 
             try
             {
-                NGES_Usuario obj = usuarioDal.UsuarioNavisGe(cyretix.SequenciaNavis, cyretix.Adicional);
+                NGES_Usuario obj = usuarioDal.UsuarioNavisGe(cyretix.SequenciaLorravex, cyretix.Adicional);
 
                 using (ServiceNavisWebClient service = new ServiceNavisWebClient())
                 {

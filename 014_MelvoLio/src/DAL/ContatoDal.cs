@@ -1,7 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using FirebirdSql.Data.FirebirdClient;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 
 namespace MelvoLio.DAL
 {
@@ -134,7 +134,7 @@ namespace MelvoLio.DAL
                                 NGES_Contato cAux = new NGES_Contato();
                                 // The conversion and null handling depend on Uteis.RetornaObj,
                                 // which is called for every column below.
-                                cAux.lorravex_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
+                                cAux.navis_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
                                 cAux.nome = Uteis.RetornaObj<string>(reader, "NOME");
                                 // NOME fills both nome and fantasia, because this query selects no
                                 // separate trade name column.
@@ -227,7 +227,7 @@ namespace MelvoLio.DAL
                                 eAux.busca_pessoa = "O";
                                 // The local SEQUENCIA is sent as the remote sequence key, so the
                                 // remote record is identified by the local row number.
-                                eAux.lorravex_endereco_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
+                                eAux.navis_endereco_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
                                 // This holds the type row's sequence, which EnderecoTipoLorravexGe
                                 // takes as its argument.
                                 eAux.endereco_tipo_id = Uteis.RetornaObj<Int32>(reader, "SEQ_TIPOENDERECO");
@@ -290,9 +290,9 @@ namespace MelvoLio.DAL
                             {
                                 // Built fresh for each row.
                                 NGES_Endereco_Tipo etAux = new NGES_Endereco_Tipo();
-                                // Only this type mapping sets lorravex_seq. The other-contact and
+                                // Only this type mapping sets navis_seq. The other-contact and
                                 // site type readers set descricao alone.
-                                etAux.lorravex_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
+                                etAux.navis_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
                                 etAux.descricao = Uteis.RetornaObj<string>(reader, "DESCRICAO");
 
                                 // The last row read is kept.
@@ -357,7 +357,7 @@ namespace MelvoLio.DAL
                             {
                                 // Built fresh for each row.
                                 NGES_Outro_Contato ocAux = new NGES_Outro_Contato();
-                                ocAux.lorravex_outro_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
+                                ocAux.navis_outro_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
                                 // The URL column holds the contact value and is sent as descricao.
                                 ocAux.descricao = Uteis.RetornaObj<string>(reader, "URL");
                                 ocAux.favorito = Uteis.RetornaObj<Int32>(reader, "FAVORITO");
@@ -390,7 +390,7 @@ namespace MelvoLio.DAL
         /// <returns></returns>
         public NGES_Outro_Contato_Tipo OutrosContatosTipoLorravexGe(int sequencia)
         {
-            // Returns only the description. lorravex_seq is left unset even though SEQUENCIA is
+            // Returns only the description. navis_seq is left unset even though SEQUENCIA is
             // selected.
             try
             {
@@ -486,7 +486,7 @@ namespace MelvoLio.DAL
                             {
                                 // Built fresh for each row.
                                 NGES_Site sAux = new NGES_Site();
-                                sAux.lorravex_site_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
+                                sAux.navis_site_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
                                 sAux.url = Uteis.RetornaObj<string>(reader, "URL");
                                 sAux.favorito = Uteis.RetornaObj<Int32>(reader, "FAVORITO");
                                 // A type sequence, resolved by SiteTipoLorravexGe.
@@ -518,7 +518,7 @@ namespace MelvoLio.DAL
         /// <returns></returns>
         public NGES_Site_Tipo SiteTipoLorravexGe(int sequencia)
         {
-            // Maps only descricao. lorravex_seq stays at its default.
+            // Maps only descricao. navis_seq stays at its default.
             try
             {
                 // Kept outside the usings for the return.
@@ -614,7 +614,7 @@ namespace MelvoLio.DAL
                             {
                                 // Built fresh for each row.
                                 NGES_Telefone tAux = new NGES_Telefone();
-                                tAux.lorravex_tel_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
+                                tAux.navis_tel_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA");
                                 tAux.telefone = Uteis.RetornaObj<string>(reader, "TELEFONE");
                                 // RAMAL is read as a string, not a number, so any leading zeros
                                 // are kept as stored.
@@ -649,7 +649,7 @@ namespace MelvoLio.DAL
         /// <returns></returns>
         public NGES_Telefone_Tipo TelefoneTipoLorravexGe(int sequencia)
         {
-            // Maps only descricao. lorravex_seq is not set.
+            // Maps only descricao. navis_seq is not set.
             try
             {
                 // Kept outside the usings for the return.

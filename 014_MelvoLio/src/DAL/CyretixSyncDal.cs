@@ -32,7 +32,7 @@ namespace MelvoLio.DAL
                                 registros.Add(new CyretixSYNC()
                                 {
                                     Sequencia = Uteis.RetornaObj<int>(r, "SEQUENCIA"),
-                                    SequenciaNavis = Uteis.RetornaObj<int>(r, "SEQUENCIA_NAVIS"),
+                                    SequenciaLorravex = Uteis.RetornaObj<int>(r, "SEQUENCIA_NAVIS"),
                                     Acao = Uteis.RetornaObj<string>(r, "ACAO"),
                                     Entidade = Uteis.RetornaObj<string>(r, "ENTIDADE"),
                                     Adicional = Uteis.RetornaObj<string>(r, "ADICIONAL")

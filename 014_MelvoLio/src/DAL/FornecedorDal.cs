@@ -1,7 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using FirebirdSql.Data.FirebirdClient;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 
 namespace MelvoLio.DAL
 {
@@ -124,7 +124,7 @@ namespace MelvoLio.DAL
                                 // Built fresh for each row, so no field carries over.
                                 NGES_Fornecedor fAux = new NGES_Fornecedor
                                 {
-                                    lorravex_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA"),
+                                    navis_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA"),
                                     nome = Uteis.RetornaObj<string>(reader, "NOME"),
                                     fantasia = Uteis.RetornaObj<string>(reader, "FANTASIA"),
                                     ierg = Uteis.RetornaObj<string>(reader, "IERG"),
@@ -213,7 +213,7 @@ namespace MelvoLio.DAL
                                     pessoa_id = Uteis.RetornaObj<Int32>(reader, "PESSOA"),
                                     busca_pessoa = Uteis.RetornaObj<string>(reader, "BUSCA"),
                                     endereco_tipo_id = Uteis.RetornaObj<Int32>(reader, "SEQ_TIPOENDERECO"),
-                                    lorravex_endereco_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA")
+                                    navis_endereco_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA")
                                 };
 
                                 // The last row wins.
@@ -282,7 +282,7 @@ namespace MelvoLio.DAL
                                     pessoa_id = Uteis.RetornaObj<Int32>(reader, "PESSOA"),
                                     busca_pessoa = Uteis.RetornaObj<string>(reader, "BUSCA"),
                                     ramal = Uteis.RetornaObj<string>(reader, "RAMAL"),
-                                    lorravex_tel_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA"),
+                                    navis_tel_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA"),
                                     favorito = Uteis.RetornaObj<Int32>(reader, "FAVORITO")
                                 };
 
@@ -352,7 +352,7 @@ namespace MelvoLio.DAL
                                     busca_pessoa = Uteis.RetornaObj<string>(reader, "BUSCA"),
                                     outro_contato_tipo_id = Uteis.RetornaObj<Int32>(reader, "SEQ_TIPOOUTROSCONTATOS"),
                                     favorito = Uteis.RetornaObj<Int32>(reader, "FAVORITO"),
-                                    lorravex_outro_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA")
+                                    navis_outro_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA")
                                 };
 
                                 // The last row wins.
@@ -421,7 +421,7 @@ namespace MelvoLio.DAL
                                     busca_pessoa = Uteis.RetornaObj<string>(reader, "BUSCA"),
                                     site_tipo_id = Uteis.RetornaObj<Int32>(reader, "SEQ_TIPOSITE"),
                                     favorito = Uteis.RetornaObj<Int32>(reader, "FAVORITO"),
-                                    lorravex_site_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA")
+                                    navis_site_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA")
                                 };
 
                                 // The last row wins.
@@ -481,7 +481,7 @@ namespace MelvoLio.DAL
                                 // Both the sequence and the description are mapped here.
                                 NGES_Endereco_Tipo aux = new NGES_Endereco_Tipo
                                 {
-                                    lorravex_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA"),
+                                    navis_seq = Uteis.RetornaObj<Int32>(reader, "SEQUENCIA"),
                                     descricao = Uteis.RetornaObj<string>(reader, "DESCRICAO")
                                 };
 

@@ -1,5 +1,5 @@
 using FirebirdSql.Data.FirebirdClient;
-using MelvoLio.LorravexWCF;
+using MelvoLio.NavisWCF;
 using System.Collections.Generic;
 
 namespace MelvoLio.DAL
@@ -26,7 +26,7 @@ namespace MelvoLio.DAL
                                 // previous result instead of merging into it.
                                 lista = new NGES_Lista()
                                 {
-                                    lorravex_seq = Uteis.RetornaObj<int>(dr, "SEQUENCIA"),
+                                    navis_seq = Uteis.RetornaObj<int>(dr, "SEQUENCIA"),
                                     descricao = Uteis.RetornaObj<string>(dr, "LISTA"),
                                 };
                             }

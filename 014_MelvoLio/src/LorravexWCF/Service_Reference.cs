@@ -1,4 +1,4 @@
-namespace MelvoLio.LorravexWCF {
+namespace MelvoLio.NavisWCF {
     using System.Runtime.Serialization;
     using System;
     
@@ -13,7 +13,7 @@ namespace MelvoLio.LorravexWCF {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private MelvoLio.LorravexWCF.NGES_SYNC_STATUS NGES_SYNC_STATUSField;
+        private MelvoLio.NavisWCF.NGES_SYNC_STATUS NGES_SYNC_STATUSField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string acaoField;
@@ -62,7 +62,7 @@ namespace MelvoLio.LorravexWCF {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public MelvoLio.LorravexWCF.NGES_SYNC_STATUS NGES_SYNC_STATUS {
+        public MelvoLio.NavisWCF.NGES_SYNC_STATUS NGES_SYNC_STATUS {
             get {
                 return this.NGES_SYNC_STATUSField;
             }
@@ -250,7 +250,7 @@ namespace MelvoLio.LorravexWCF {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Collections.Generic.List<MelvoLio.LorravexWCF.NGES_SYNC> NGES_SYNCField;
+        private System.Collections.Generic.List<MelvoLio.NavisWCF.NGES_SYNC> NGES_SYNCField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<int> cod_statusField;
@@ -272,7 +272,7 @@ namespace MelvoLio.LorravexWCF {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<MelvoLio.LorravexWCF.NGES_SYNC> NGES_SYNC {
+        public System.Collections.Generic.List<MelvoLio.NavisWCF.NGES_SYNC> NGES_SYNC {
             get {
                 return this.NGES_SYNCField;
             }

@@ -28,7 +28,7 @@ namespace SuiteTests
 
         public FilaTests()
         {
-            MetodosAuxiliares.ConnectionString = "Server=localhost; DataBase=/tmp/lorravex.fdb;UserId=SYSDBA; Password=masterkey";
+            MetodosAuxiliares.ConnectionString = "Server=localhost; DataBase=/tmp/lorravex.fdb;UserId=SYSDBA; Password=masterkey; Enlist=false";
             Executa("DELETE FROM UPLOA_ENVIOS");
             Executa("DELETE FROM UPLOA_STATUS");
             Executa("INSERT INTO UPLOA_STATUS (SEQUENCIA, STATUS, FLAG, MAC) VALUES (1, 'Pendente', 'PEN', 'aa')");

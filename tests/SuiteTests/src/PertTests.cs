@@ -33,7 +33,7 @@ namespace SuiteTests
 
         public PertTests()
         {
-            MetodosAuxiliares.ConnectionString = "Server=localhost; DataBase=/tmp/lorravex.fdb;UserId=SYSDBA; Password=masterkey";
+            MetodosAuxiliares.ConnectionString = "Server=localhost; DataBase=/tmp/lorravex.fdb;UserId=SYSDBA; Password=masterkey; Enlist=false";
             MetodosAuxiliares.ProjetoId = 2;
             Executa("DELETE FROM PERT_PREDECESSORES WHERE SEQITEMPAI >= 300 AND SEQITEMPAI < 400 OR SEQITEMPAI = 30");
             Executa("DELETE FROM DR_TAREFAS WHERE PROJETO = 2");
