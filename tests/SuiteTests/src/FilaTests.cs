@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EntitiesUpload;
-using FirebirdSql.Data.FirebirdClient;
 using TalvoNix;
 using UteisUpload;
 using Xunit;
@@ -15,26 +14,15 @@ namespace SuiteTests
     /// </summary>
     public class FilaTests
     {
-        private static void Executa(string sql, params object[] valores)
-        {
-            using (FbConnection con = new FbConnection(MetodosAuxiliares.ConnectionString))
-            using (FbCommand cmd = new FbCommand(sql, con))
-            {
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.Add(new FbParameter("@p" + i, valores[i]));
-                con.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         public FilaTests()
         {
-            MetodosAuxiliares.ConnectionString = "Server=localhost; DataBase=/tmp/lorravex.fdb;UserId=SYSDBA; Password=masterkey; Enlist=false";
-            Executa("DELETE FROM UPLOA_ENVIOS");
-            Executa("DELETE FROM UPLOA_STATUS");
-            Executa("INSERT INTO UPLOA_STATUS (SEQUENCIA, STATUS, FLAG, MAC) VALUES (1, 'Pendente', 'PEN', 'aa')");
-            Executa("INSERT INTO UPLOA_STATUS (SEQUENCIA, STATUS, FLAG, MAC) VALUES (2, 'Enviado', 'ENV', 'aa')");
+            MetodosAuxiliares.ConnectionString = Banco.Conexao;
+            Banco.Executa("DELETE FROM UPLOA_ENVIOS");
+            Banco.Executa("DELETE FROM UPLOA_STATUS");
+            Banco.Executa("INSERT INTO UPLOA_STATUS (SEQUENCIA, STATUS, FLAG, MAC) VALUES (1, 'Pendente', 'PEN', 'aa')");
+            Banco.Executa("INSERT INTO UPLOA_STATUS (SEQUENCIA, STATUS, FLAG, MAC) VALUES (2, 'Enviado', 'ENV', 'aa')");
             foreach (int ordem in new[] { 5, 2, 9 })
-                Executa("INSERT INTO UPLOA_ENVIOS (SEQSTATUS, MAC, ORDEM, COD_ARQUIVO) VALUES (1, 'aa', @p0, @p1)", ordem, "ARQ-" + ordem);
+                Banco.Executa("INSERT INTO UPLOA_ENVIOS (SEQSTATUS, MAC, ORDEM, COD_ARQUIVO) VALUES (1, 'aa', @p0, @p1)", ordem, "ARQ-" + ordem);
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using FirebirdSql.Data.FirebirdClient;
 using MelvoLio;
 using MelvoLio.Aplicacao;
 using MelvoLio.NavisWCF;
@@ -18,28 +17,17 @@ namespace SuiteTests
     {
         private readonly ServiceHost host;
 
-        private static object Executa(string sql, params object[] valores)
-        {
-            using (FbConnection con = new FbConnection(MelvoLio.Uteis.ConnectionString))
-            using (FbCommand cmd = new FbCommand(sql, con))
-            {
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.Add(new FbParameter("@p" + i, valores[i]));
-                con.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
         public MelvoLioTests()
         {
-            MelvoLio.Uteis.ConnectionString = "DataSource=localhost; DataBase=/tmp/lorravex.fdb;User=SYSDBA; Password=masterkey; Enlist=false";
+            MelvoLio.Uteis.ConnectionString = Banco.Conexao;
             foreach (string tabela in new[] { "ASMSYNC", "SK_ID", "DR_LOG", "DR_OPERACAO", "\"CF_Usuario\"", "LISTAS", "TELEFONES" })
-                Executa("DELETE FROM " + tabela);
-            Executa("DELETE FROM DR_OBRAS WHERE SEQUENCIA = 9");
-            Executa("INSERT INTO DR_OBRAS (SEQUENCIA, CODCLIENTE) VALUES (9, 11)");
-            Executa("INSERT INTO SK_ID (SEQUENCIA, S, TT) VALUES (1, 1001, 'TOKEN-TESTE')");
-            Executa("INSERT INTO \"CF_Usuario\" (SEQUENCIA, \"Usuario\", VALOR) VALUES (7, 'ANA', 90)");
-            Executa("INSERT INTO LISTAS (SEQUENCIA, LISTA) VALUES (31, 'Obras')");
-            Executa("INSERT INTO TELEFONES (SEQUENCIA, TELEFONE, PESSOA, BUSCA) VALUES (71, '4133330000', 5, 'X')");
+                Banco.Executa("DELETE FROM " + tabela);
+            Banco.Executa("DELETE FROM DR_OBRAS WHERE SEQUENCIA = 9");
+            Banco.Executa("INSERT INTO DR_OBRAS (SEQUENCIA, CODCLIENTE) VALUES (9, 11)");
+            Banco.Executa("INSERT INTO SK_ID (SEQUENCIA, S, TT) VALUES (1, 1001, 'TOKEN-TESTE')");
+            Banco.Executa("INSERT INTO \"CF_Usuario\" (SEQUENCIA, \"Usuario\", VALOR) VALUES (7, 'ANA', 90)");
+            Banco.Executa("INSERT INTO LISTAS (SEQUENCIA, LISTA) VALUES (31, 'Obras')");
+            Banco.Executa("INSERT INTO TELEFONES (SEQUENCIA, TELEFONE, PESSOA, BUSCA) VALUES (71, '4133330000', 5, 'X')");
             ServicoNavisWeb.Token = "TOKEN-TESTE";
             ServicoNavisWeb.Serial = 1001;
             ServicoNavisWeb.Dados.Clear();
@@ -55,13 +43,13 @@ namespace SuiteTests
 
         private static int Fila(int seq, string acao, string entidade, int status = 2)
         {
-            Executa("INSERT INTO ASMSYNC (SEQUENCIA_NAVIS, ACAO, ENTIDADE, STATUS) VALUES (@p0, @p1, @p2, @p3)", seq, acao, entidade, status);
-            return Convert.ToInt32(Executa("SELECT MAX(SEQUENCIA) FROM ASMSYNC"));
+            Banco.Executa("INSERT INTO ASMSYNC (SEQUENCIA_NAVIS, ACAO, ENTIDADE, STATUS) VALUES (@p0, @p1, @p2, @p3)", seq, acao, entidade, status);
+            return Convert.ToInt32(Banco.Executa("SELECT MAX(SEQUENCIA) FROM ASMSYNC"));
         }
 
         private static string Status(int sequencia)
         {
-            return Executa("SELECT STATUS FROM ASMSYNC WHERE SEQUENCIA = @p0", sequencia) + " " + Executa("SELECT DESCR_EVENTO FROM ASMSYNC WHERE SEQUENCIA = @p0", sequencia);
+            return Banco.Executa("SELECT STATUS FROM ASMSYNC WHERE SEQUENCIA = @p0", sequencia) + " " + Banco.Executa("SELECT DESCR_EVENTO FROM ASMSYNC WHERE SEQUENCIA = @p0", sequencia);
         }
 
         [Fact]
@@ -89,7 +77,7 @@ namespace SuiteTests
         [Fact]
         public void Wrong_token_is_refused_by_the_service()
         {
-            Executa("UPDATE SK_ID SET TT = 'OUTRO'");
+            Banco.Executa("UPDATE SK_ID SET TT = 'OUTRO'");
             MelvoLio.Uteis.CarregaToken();
             Assert.Equal("TOKEN INVALIDO", MelvoLio.Uteis.Token);
 
@@ -112,8 +100,8 @@ namespace SuiteTests
             Assert.Equal(2, ServicoNavisWeb.Retornos[901].status_id);
             Assert.Equal(1, ServicoNavisWeb.Retornos[902].status_id);
             Assert.Equal("Projeto inválido COM SUCESSO", ServicoNavisWeb.Retornos[902].descr_evento);
-            Assert.Equal(45, Convert.ToInt32(Executa("SELECT TEMPOMINUTOS FROM DR_LOG WHERE USUARIO = 'ANA'")));
-            Assert.Equal("C 11 67.5", Executa("SELECT TIPOAPROP || ' ' || CLIENTE || ' ' || CAST(VALORTOTAL AS NUMERIC(18,1)) FROM DR_OPERACAO WHERE PROJETO = 9"));
+            Assert.Equal(45, Convert.ToInt32(Banco.Executa("SELECT TEMPOMINUTOS FROM DR_LOG WHERE USUARIO = 'ANA'")));
+            Assert.Equal("C 11 67.5", Banco.Executa("SELECT TIPOAPROP || ' ' || CLIENTE || ' ' || CAST(VALORTOTAL AS NUMERIC(18,1)) FROM DR_OPERACAO WHERE PROJETO = 9"));
             Assert.Empty(new ServicoNavisWeb().BuscaApropriacao("TOKEN-TESTE"));
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Entities;
-using FirebirdSql.Data.FirebirdClient;
 using LorravexPertDAL;
 using SellaVik;
 using Uteis;
@@ -15,34 +14,23 @@ namespace SuiteTests
     /// </summary>
     public class PertTests
     {
-        private static void Executa(string sql, params object[] valores)
-        {
-            using (FbConnection con = new FbConnection(MetodosAuxiliares.ConnectionString))
-            using (FbCommand cmd = new FbCommand(sql, con))
-            {
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.Add(new FbParameter("@p" + i, valores[i]));
-                con.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         private static void Tarefa(int seq, string nome, DateTime ini, DateTime fim)
         {
-            Executa("INSERT INTO DR_TAREFAS (SEQUENCIA, PROJETO, FASE, TAREFA, DATAINICIO, DATATERMINO) VALUES (@p0, 2, 30, @p1, @p2, @p3)", seq, nome, ini, fim);
+            Banco.Executa("INSERT INTO DR_TAREFAS (SEQUENCIA, PROJETO, FASE, TAREFA, DATAINICIO, DATATERMINO) VALUES (@p0, 2, 30, @p1, @p2, @p3)", seq, nome, ini, fim);
         }
 
         public PertTests()
         {
-            MetodosAuxiliares.ConnectionString = "Server=localhost; DataBase=/tmp/lorravex.fdb;UserId=SYSDBA; Password=masterkey; Enlist=false";
+            MetodosAuxiliares.ConnectionString = Banco.Conexao;
             MetodosAuxiliares.ProjetoId = 2;
-            Executa("DELETE FROM PERT_PREDECESSORES WHERE SEQITEMPAI >= 300 AND SEQITEMPAI < 400 OR SEQITEMPAI = 30");
-            Executa("DELETE FROM DR_TAREFAS WHERE PROJETO = 2");
-            Executa("DELETE FROM OS_FASECAPA WHERE PROJETO = 2");
-            Executa("DELETE FROM FERIADOS");
-            Executa("DELETE FROM CONFIG_DIASUTEIS");
-            Executa("INSERT INTO FERIADOS (DIA, MES, TODOANO) VALUES (21, 4, 'S')");
-            Executa("INSERT INTO CONFIG_DIASUTEIS (SABADO, DOMINGO, FERIADO) VALUES ('N', 'N', 'S')");
-            Executa("INSERT INTO OS_FASECAPA (SEQUENCIA, PROJETO, DESCRICAO) VALUES (30, 2, 'Fundacao')");
+            Banco.Executa("DELETE FROM PERT_PREDECESSORES WHERE SEQITEMPAI >= 300 AND SEQITEMPAI < 400 OR SEQITEMPAI = 30");
+            Banco.Executa("DELETE FROM DR_TAREFAS WHERE PROJETO = 2");
+            Banco.Executa("DELETE FROM OS_FASECAPA WHERE PROJETO = 2");
+            Banco.Executa("DELETE FROM FERIADOS");
+            Banco.Executa("DELETE FROM CONFIG_DIASUTEIS");
+            Banco.Executa("INSERT INTO FERIADOS (DIA, MES, TODOANO) VALUES (21, 4, 'S')");
+            Banco.Executa("INSERT INTO CONFIG_DIASUTEIS (SABADO, DOMINGO, FERIADO) VALUES ('N', 'N', 'S')");
+            Banco.Executa("INSERT INTO OS_FASECAPA (SEQUENCIA, PROJETO, DESCRICAO) VALUES (30, 2, 'Fundacao')");
             Tarefa(301, "Escavacao", new DateTime(2027, 4, 19), new DateTime(2027, 4, 20));
             Tarefa(302, "Sapatas", new DateTime(2027, 4, 20), new DateTime(2027, 4, 23));
             Tarefa(303, "Formas", new DateTime(2027, 4, 20), new DateTime(2027, 4, 22));
