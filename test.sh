@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 export LANG=pt_BR.UTF-8 MONO_IOMAP=all
 for p in 001_EntitiesUpload/EntitiesUpload.csproj 006_UteisUpload/UteisUpload.csproj 002_TalvoNix/TalvoNix.csproj \
          004_Entities/Entities.csproj 007_GalvoLioUteis/GalvoLio.Uteis.csproj examples/PertExemplo/PertExemplo.csproj \
-         examples/FilaExemplo/FilaExemplo.csproj 014_MelvoLio/MelvoLio.csproj stubs/ServiceNavisWeb/ServiceNavisWeb.csproj; do
+         examples/FilaExemplo/FilaExemplo.csproj 014_MelvoLio/MelvoLio.csproj 008_SeltaVo/DaldeLix.csproj stubs/ServiceNavisWeb/ServiceNavisWeb.csproj; do
   dotnet build "$p" -nologo -v q
 done
 isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb -i examples/PertExemplo/dados.sql
@@ -22,5 +22,13 @@ sleep 3
 pkill -f ServiceNavisWeb.exe
 echo "SELECT ENTIDADE, ACAO, STATUS, DESCR_EVENTO FROM ASMSYNC; SELECT USUARIO, HORAENTRADA, HORASAIDA, TEMPOMINUTOS FROM DR_LOG;
 SELECT USUARIO, CLIENTE, TIPOAPROP, PROJETO, VALORTOTAL FROM DR_OPERACAO;" | isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb
+# DaldeLix from its start, each screen for 8 s (a crash at start fails the run): stored report 1,
+# report 2 from a copy of the sample XML (the screen deletes it), project query 7 and work orders 8.
+isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb -i tests/DaldeLix/dados.sql
+cp 008_SeltaVo/relatorio.xml /tmp/relatorio.xml
+for args in "1 RELATORIOS - 01" "2 RELATORIOSXML /tmp/relatorio.xml 01" "7 TAREFAS - 01" "8 OS - 01"; do
+  (cd 008_SeltaVo/bin/Debug && timeout 8 xvfb-run -a mono DaldeLix.exe $args || [ $? = 124 ])
+done
+[ ! -f /tmp/relatorio.xml ]
 dotnet build tests/SuiteTests/SuiteTests.csproj -nologo -v q
 xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/SuiteTests/bin/Debug/SuiteTests.dll -parallel none -noshadow

@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts Debian's Firebird server on this machine (SYSDBA password "masterkey", as in the shipped
 # .ini files) and makes each database from its schema script when it does not exist yet:
-#   /tmp/lorravex.fdb from db/lorravex.sql
+#   /tmp/lorravex.fdb from db/lorravex.sql (delete the file to make it again after a schema change)
 set -euo pipefail
 cd "$(dirname "$0")"
 if ! pgrep -x firebird >/dev/null; then
