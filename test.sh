@@ -1,12 +1,13 @@
 #!/usr/bin/env bash
 # The README's test command: builds every part brought in so far and runs the tests and examples.
-# Needs Firebird running (db/start-firebird.sh).
+# Needs Firebird and PostgreSQL running (db/start-firebird.sh, db/start-sqlserver.sh).
 set -euo pipefail
 cd "$(dirname "$0")"
 export LANG=pt_BR.UTF-8 MONO_IOMAP=all
 for p in 001_EntitiesUpload/EntitiesUpload.csproj 006_UteisUpload/UteisUpload.csproj 002_TalvoNix/TalvoNix.csproj \
          004_Entities/Entities.csproj 007_GalvoLioUteis/GalvoLio.Uteis.csproj examples/PertExemplo/PertExemplo.csproj \
-         examples/FilaExemplo/FilaExemplo.csproj 014_MelvoLio/MelvoLio.csproj 008_SeltaVo/DaldeLix.csproj stubs/ServiceNavisWeb/ServiceNavisWeb.csproj; do
+         examples/FilaExemplo/FilaExemplo.csproj 014_MelvoLio/MelvoLio.csproj 008_SeltaVo/DaldeLix.csproj stubs/ServiceNavisWeb/ServiceNavisWeb.csproj \
+         003_GalvoLioBussinessLogicalLayer/GalvoLio.BussinessLogicalLayer.csproj stubs/SqlServerTds/SqlServerTds.csproj; do
   dotnet build "$p" -nologo -v q
 done
 isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb -i examples/PertExemplo/dados.sql

@@ -11,6 +11,8 @@ using GalvoLio.Uteis;
 
 namespace GalvoLio.DataAccessLayer
 {
+    using Uteis = GalvoLio.Uteis.Uteis;
+
     public class ClientesLorravexDAL
     {
         #region Variaveis

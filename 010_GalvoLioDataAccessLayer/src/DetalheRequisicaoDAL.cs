@@ -8,6 +8,8 @@ using GalvoLio.Uteis;
 
 namespace GalvoLio.DataAccessLayer
 {
+    using Uteis = GalvoLio.Uteis.Uteis;
+
     /// <summary>
     /// Data access for request material lines (DETALHE_REQUISICAO) and their delivery history
     /// (DETALHE_HISTORICO) in the GalvoLio SQL Server database. Each method opens and closes its

@@ -8,6 +8,8 @@ using GalvoLio.Uteis;
 
 namespace GalvoLio.DataAccessLayer
 {
+    using Uteis = GalvoLio.Uteis.Uteis;
+
     /// <summary>
     /// Reads the company's own contact data from the two other business databases: SQL Server for
     /// ZalviDor and Firebird for LorravexGE.

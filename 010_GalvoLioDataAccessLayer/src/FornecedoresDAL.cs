@@ -10,6 +10,8 @@ using System.Text;
 
 namespace GalvoLio.DataAccessLayer
 {
+    using Uteis = GalvoLio.Uteis.Uteis;
+
     /// <summary>
     /// Supplier lookups in the LorravexGE (Firebird) and ZalviDor (SQL Server) databases, plus
     /// the supplier links of a material in GalvoLio.

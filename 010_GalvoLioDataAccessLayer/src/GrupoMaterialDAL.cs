@@ -6,6 +6,8 @@ using Entities;
 
 namespace GalvoLio.DataAccessLayer
 {
+    using Uteis = GalvoLio.Uteis.Uteis;
+
     /// <summary>
     /// Data access for material groups. Each method opens its own connection and closes it before
     /// returning, so no connection outlives a call.

@@ -6,6 +6,8 @@ using Entities;
 
 namespace GalvoLio.DataAccessLayer
 {
+    using Uteis = GalvoLio.Uteis.Uteis;
+
     /// <summary>
     /// Data access for stock movements (MOVIMENTACOES) and the stock and report queries built from
     /// them.
