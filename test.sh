@@ -7,7 +7,7 @@ export LANG=pt_BR.UTF-8 MONO_IOMAP=all
 for p in 001_EntitiesUpload/EntitiesUpload.csproj 006_UteisUpload/UteisUpload.csproj 002_TalvoNix/TalvoNix.csproj \
          004_Entities/Entities.csproj 007_GalvoLioUteis/GalvoLio.Uteis.csproj examples/PertExemplo/PertExemplo.csproj \
          examples/FilaExemplo/FilaExemplo.csproj 014_MelvoLio/MelvoLio.csproj 008_SeltaVo/DaldeLix.csproj stubs/ServiceNavisWeb/ServiceNavisWeb.csproj \
-         003_GalvoLioBussinessLogicalLayer/GalvoLio.BussinessLogicalLayer.csproj stubs/SqlServerTds/SqlServerTds.csproj; do
+         009_GalvoLio/GalvoLio.csproj stubs/SqlServerTds/SqlServerTds.csproj; do
   dotnet build "$p" -nologo -v q
 done
 isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb -i examples/PertExemplo/dados.sql
@@ -31,5 +31,16 @@ for args in "1 RELATORIOS - 01" "2 RELATORIOSXML /tmp/relatorio.xml 01" "7 TAREF
   (cd 008_SeltaVo/bin/Debug && timeout 8 xvfb-run -a mono DaldeLix.exe $args || [ $? = 124 ])
 done
 [ ! -f /tmp/relatorio.xml ]
+# GalvoLio from its start against the SQL Server stand-in and Firebird, each screen for 6 s (a crash
+# at start fails the run); the last start, without arguments, shows why it refuses to run.
+su postgres -c "psql -q -o /dev/null -v ON_ERROR_STOP=1 -d galvolio" < tests/GalvoLio/galvolio.sql
+isql-fb -q -user SYSDBA -password masterkey localhost:/tmp/lorravex.fdb -i tests/GalvoLio/lorravex.sql
+(cd stubs/SqlServerTds/bin/Debug && exec mono SqlServerTds.exe) &
+sleep 2
+for args in "S SUPER SISTEMA" "S SUPER MATERIAIS" "S SUPER GRUPO_MATERIAL" "N 7 VINCULO_FORNECEDOR" "S SUPER REQUISICAO" \
+            "S SUPER ATENDIMENTO_REQUISICAO" "S 7 BUSCA_REQUISICAO" "S 7 ENTRADA_ESTOQUE" "N 7 EXPORTACAO" "N 7 BORDERO 501" ""; do
+  (cd 009_GalvoLio/bin/Debug && timeout 6 xvfb-run -a mono GalvoLio.exe $args || [ $? = 124 ])
+done
+pkill -f SqlServerTds.exe
 dotnet build tests/SuiteTests/SuiteTests.csproj -nologo -v q
 xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/SuiteTests/bin/Debug/SuiteTests.dll -parallel none -noshadow

@@ -1493,7 +1493,7 @@ namespace GalvoLio.Uteis
                     // With Server = SRV01 and DataBase = GalvoLio, the result begins
                     // "Server=SRV01; DataBase=GalvoLio;". The fixed keywords that follow are the
                     // same on every call.
-                    connString = "Server=" + Server + "; DataBase=" + DataBase + ";User Id=lorravex; Password=CHANGE_ME;Persist Security Info=True;Timeout=10";
+                    connString = "Server=" + Server + "; DataBase=" + DataBase + ";User Id=lorravex; Password=" + GetIniValue("Configuracao", "Password", Path) + ";Persist Security Info=True;Timeout=10";
                 }
                 // Assigned whenever the file exists, even if one value is null and connString
                 // stayed empty. After the call these fields hold the INI values exactly as read.
@@ -1534,7 +1534,7 @@ namespace GalvoLio.Uteis
             {
                 if (!string.IsNullOrEmpty(Server) && !string.IsNullOrEmpty(DataBase))
                 {
-                    connString = "Server=" + Server + "; DataBase=" + DataBase + ";User Id=lorravex; Password=CHANGE_ME;Persist Security Info=True;Timeout=10";
+                    connString = "Server=" + Server + "; DataBase=" + DataBase + ";User Id=lorravex; Password=" + GetIniValue("Configuracao2", "Password", Path) + ";Persist Security Info=True;Timeout=10";
                 }
             }
             else
@@ -1549,7 +1549,7 @@ namespace GalvoLio.Uteis
 
         /// <summary>
         /// Reads section [Configuracao] of GR_TAREFAS.ini, a different file from the two SQL
-        /// builders. It uses the keywords UserId and Pwd and sets no timeout. As with the others,
+        /// builders. It uses the keyword UserId and sets no timeout. As with the others,
         /// missing keys give "", only a missing file shows the dialog, and no global field is
         /// written.
         /// </summary>
@@ -1568,7 +1568,7 @@ namespace GalvoLio.Uteis
             {
                 if (!string.IsNullOrEmpty(Server) && !string.IsNullOrEmpty(DataBase))
                 {
-                    connString = "Server=" + Server + "; DataBase=" + DataBase + ";UserId=SYSDBA; Pwd=CHANGE_ME";
+                    connString = "Server=" + Server + "; DataBase=" + DataBase + ";UserId=SYSDBA; Password=" + GetIniValue("Configuracao", "Password", Path);
                 }
             }
             else

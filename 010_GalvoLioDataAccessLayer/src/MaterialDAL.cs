@@ -64,7 +64,7 @@ namespace GalvoLio.DataAccessLayer
         private static SqlCommand Material(string sql, MATERIAIS _Material)
         {
             SqlCommand command = Comando(sql, "@grupo_id", _Material.grupo_id, "@codigo", _Material.codigo, "@descricao", _Material.descricao,
-                "@especificacao", _Material.especificacao, "@unidade", _Material.unidade, "@minimo", _Material.minimo, "@maximo", _Material.maximo,
+                "@especificacao", _Material.especificacao, "@unidade", _Material.unidade, "@dt_inclusao", _Material.dt_inclusao, "@minimo", _Material.minimo, "@maximo", _Material.maximo,
                 "@ativo", _Material.ativo, "@material_id", _Material.material_id);
             command.Parameters.Add("@imagem", SqlDbType.VarBinary).Value = (object)_Material.imagem ?? DBNull.Value;
             return command;
@@ -72,15 +72,15 @@ namespace GalvoLio.DataAccessLayer
 
         public bool InserirMaterial(MATERIAIS _Material)
         {
-            return Grava(Material("INSERT INTO MATERIAIS(grupo_id, codigo, descricao, especificacao, unidade, minimo, maximo, ativo, imagem)" +
-                " VALUES(@grupo_id, @codigo, @descricao, @especificacao, @unidade, @minimo, @maximo, @ativo, @imagem)", _Material));
+            return Grava(Material("INSERT INTO MATERIAIS(grupo_id, codigo, descricao, especificacao, unidade, dt_inclusao, minimo, maximo, ativo, imagem)" +
+                " VALUES(@grupo_id, @codigo, @descricao, @especificacao, @unidade, @dt_inclusao, @minimo, @maximo, @ativo, @imagem)", _Material));
         }
 
         /// <summary>The image is kept; it changes only through UpdateImagemProduto.</summary>
         public bool UpdateMaterial(MATERIAIS _Material)
         {
             return Grava(Material("Update MATERIAIS set grupo_id = @grupo_id, codigo = @codigo, descricao = @descricao, especificacao = @especificacao," +
-                " unidade = @unidade, minimo = @minimo, maximo = @maximo, ativo = @ativo where material_id = @material_id", _Material));
+                " unidade = @unidade, dt_inclusao = @dt_inclusao, minimo = @minimo, maximo = @maximo, ativo = @ativo where material_id = @material_id", _Material));
         }
 
         public bool DeleteMaterial(int IdAtual)
@@ -109,6 +109,7 @@ namespace GalvoLio.DataAccessLayer
                 _Material.descricao = linha["descricao"].ToString();
                 _Material.especificacao = linha["especificacao"].ToString();
                 _Material.unidade = linha["unidade"].ToString();
+                _Material.dt_inclusao = linha["dt_inclusao"] == DBNull.Value ? DateTime.Today : Convert.ToDateTime(linha["dt_inclusao"]);
                 _Material.minimo = linha["minimo"] == DBNull.Value ? 0 : Convert.ToDecimal(linha["minimo"]);
                 _Material.maximo = linha["maximo"] == DBNull.Value ? 0 : Convert.ToDecimal(linha["maximo"]);
                 _Material.ativo = linha["ativo"] != DBNull.Value && Convert.ToBoolean(linha["ativo"]);

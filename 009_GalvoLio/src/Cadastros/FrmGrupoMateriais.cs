@@ -210,6 +210,15 @@ namespace GalvoLio.Cadastros
             ConfiguraEventosAlteracao(this);
         }
 
+        private void ConfiguraEventosAlteracao(Control obj)
+        {
+            foreach (Control ctl in obj.Controls)
+            {
+                if (ctl is TextBox) ctl.TextChanged += AdministraEdicao;
+                else if (ctl is GroupBox) ConfiguraEventosAlteracao(ctl);
+            }
+        }
+
         private void MontaDicionarioCampos()
         {
             // During insert _idAtual is whatever record was shown last, so that id is copied here

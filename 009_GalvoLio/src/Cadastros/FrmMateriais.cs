@@ -12,6 +12,8 @@ using Entities;
 using GalvoLio.BussinessLogicalLayer;
 using GalvoLio.Buscas;
 
+using acl = GalvoLio.Uteis.AccessControl;
+
 namespace GalvoLio.Cadastros
 {
     public partial class FrmMateriais : DevExpress.XtraEditors.XtraForm

@@ -9,6 +9,8 @@ using GalvoLio.Uteis;
 using GalvoLio.Cadastros.Requisições;
 using GalvoLio.Buscas;
 
+using acl = GalvoLio.Uteis.AccessControl;
+
 namespace GalvoLio.Cadastros
 {
     public partial class FrmRequisicoes : DevExpress.XtraEditors.XtraForm

@@ -5,7 +5,7 @@ namespace GalvoLio.Relatórios
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrinting.Localization;
     using DevExpress.XtraReports.UI;
-    using GalvoLio.Uteis.Uteis;
+    using static GalvoLio.Uteis.Uteis;
     using System;
     using System.ComponentModel;
     using System.Data;

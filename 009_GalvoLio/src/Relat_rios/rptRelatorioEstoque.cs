@@ -8,8 +8,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 
 using GalvoLio.BussinessLogicalLayer;
-using GalvoLio.Uteis.Uteis;
-using GalvoLio.Uteis.Uteis.Relatorios;
+using static GalvoLio.Uteis.Uteis;
 
 
 namespace GalvoLio.Relatórios

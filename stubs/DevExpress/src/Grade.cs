@@ -276,7 +276,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior { public GridOptionsBehavior() { Editable = true; } public bool Editable { get; set; } public bool AutoExpandAllGroups { get; set; } public bool AutoSelectAllInEditor { get; set; } }
     public class GridOptionsFind { public bool AlwaysVisible { get; set; } public int FindDelay { get; set; } public string FindNullPrompt { get; set; } public bool ShowClearButton { get; set; } public bool ShowCloseButton { get; set; } public bool ShowFindButton { get; set; } }
-    public class GridOptionsPrint { public bool AutoWidth { get; set; } }
+    public class GridOptionsPrint { public bool AutoWidth { get; set; } public bool ExpandAllDetails { get; set; } public bool PrintDetails { get; set; } }
     public class GridOptionsView { public GridOptionsView() { ColumnAutoWidth = true; } public bool RowAutoHeight { get; set; } public bool ShowAutoFilterRow { get; set; } public bool ShowFooter { get; set; } public bool ColumnAutoWidth { get; set; } public ShowButtonModeEnum ShowButtonMode { get; set; } }
     public class GridOptionsSelection { public bool MultiSelect { get; set; } }
 

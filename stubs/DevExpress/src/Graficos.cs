@@ -2,6 +2,7 @@
 // as a Gantt chart, one row per argument and one bar per point from its first to its second date,
 // with the legend, the date grid by the axis alignment and the axis label format.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -18,10 +19,12 @@ namespace DevExpress.XtraCharts
     public enum FillMode { Empty, Solid, Gradient, Hatch }
     public enum LegendAlignmentHorizontal { LeftOutside, Left, Center, Right, RightOutside }
     public enum LegendAlignmentVertical { TopOutside, Top, Center, Bottom, BottomOutside }
+    public enum NumericFormat { General, Number, Percent, Currency }
+    public enum SortingMode { None, Ascending, Descending }
 
     public class Diagram { }
     public class ChartMargins { public int Bottom { get; set; } public int Left { get; set; } public int Right { get; set; } public int Top { get; set; } }
-    public class XYDiagramPaneBase { public DefaultBoolean EnableAxisXScrolling { get; set; } public DefaultBoolean EnableAxisYScrolling { get; set; } public double Weight { get; set; } }
+    public class XYDiagramPaneBase { public DefaultBoolean EnableAxisXScrolling { get; set; } public DefaultBoolean EnableAxisYScrolling { get; set; } public double Weight { get; set; } public Color BackColor { get; set; } }
 
     public class XYDiagram2D : Diagram, ISupportInitialize
     {
@@ -60,6 +63,7 @@ namespace DevExpress.XtraCharts
     public class DateTimeOptions { public DateTimeFormat Format { get; set; } public string FormatString { get; set; } }
     public class DateTimeScaleOptions { public DateTimeScaleOptions() { AutoGrid = true; GridAlignment = DateTimeGridAlignment.Week; } public bool AutoGrid { get; set; } public DateTimeGridAlignment GridAlignment { get; set; } }
     public class NumericScaleOptions { public bool AutoGrid { get; set; } }
+    public class NumericOptions { public NumericFormat Format { get; set; } }
 
     public class Axis2D
     {
@@ -80,6 +84,9 @@ namespace DevExpress.XtraCharts
         public DateTimeScaleOptions DateTimeScaleOptions { get; private set; }
         public NumericScaleOptions NumericScaleOptions { get; private set; }
         public bool GridSpacingAuto { get; set; }
+        public double GridSpacing { get; set; }
+        public NumericOptions NumericOptions { get { return numericOptions ?? (numericOptions = new NumericOptions()); } }
+        private NumericOptions numericOptions;
         public DateTimeMeasurementUnit DateTimeMeasureUnit { get; set; }
         /// <summary>The same setting as DateTimeScaleOptions.GridAlignment.</summary>
         public DateTimeMeasurementUnit DateTimeGridAlignment
@@ -95,7 +102,20 @@ namespace DevExpress.XtraCharts
         }
     }
 
-    public class Legend { public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } public LegendAlignmentVertical AlignmentVertical { get; set; } }
+    public class Legend
+    {
+        public Legend() { Visible = true; Margins = new ChartMargins(); }
+        public LegendAlignmentHorizontal AlignmentHorizontal { get; set; }
+        public LegendAlignmentVertical AlignmentVertical { get; set; }
+        public bool EquallySpacedItems { get; set; }
+        public ChartMargins Margins { get; private set; }
+        public Size MarkerSize { get; set; }
+        public bool Visible { get; set; }
+    }
+
+    public class ChartTitle { public Font Font { get; set; } public string Text { get; set; } public Color TextColor { get; set; } }
+    public class EmptyChartText { public string Text { get; set; } }
+    public class PointOptions { public PointOptions() { ValueNumericOptions = new NumericOptions(); } public NumericOptions ValueNumericOptions { get; private set; } }
 
     public class SeriesViewBase : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class FillStyle { public FillMode FillMode { get; set; } }
@@ -107,8 +127,12 @@ namespace DevExpress.XtraCharts
         public FillStyle FillStyle { get; private set; }
     }
 
-    public class SeriesLabelBase { public SeriesLabelBase() { Visible = true; } public bool Visible { get; set; } }
+    /// <summary>Bars side by side: one bar per point, its first value, from zero.</summary>
+    public class SideBySideBarSeriesView : SeriesViewBase { public SideBySideBarSeriesView() { BarWidth = 0.6; } public double BarWidth { get; set; } }
+
+    public class SeriesLabelBase : ISupportInitialize { public SeriesLabelBase() { Visible = true; } public bool Visible { get; set; } public bool LineVisible { get; set; } public void BeginInit() { } public void EndInit() { } }
     public class RangeBarSeriesLabel : SeriesLabelBase { }
+    public class SideBySideBarSeriesLabel : SeriesLabelBase { }
 
     /// <summary>A point with its argument (the row) and its values (start and end dates).</summary>
     public class SeriesPoint
@@ -136,6 +160,8 @@ namespace DevExpress.XtraCharts
         public SeriesViewBase View { get; set; }
         public SeriesLabelBase Label { get; set; }
         public DefaultBoolean LabelsVisibility { get; set; }
+        public PointOptions PointOptions { get; set; }
+        public SortingMode SeriesPointsSorting { get; set; }
         public SeriesPointCollection Points { get; private set; }
         internal ChartControl Grafico { get; set; }
         internal void Redesenha() { Grafico?.Invalidate(); }
@@ -161,12 +187,19 @@ namespace DevExpress.XtraCharts
             Series = new SeriesCollection(this);
             SeriesTemplate = new SeriesTemplate();
             Legend = new Legend();
+            Titles = new List<ChartTitle>();
+            EmptyChartText = new EmptyChartText();
+            Padding = new DevExpress.XtraPrinting.PaddingInfo();
             DoubleBuffered = true;
             ResizeRedraw = true;
             BackColor = Color.White;
         }
 
         public Diagram Diagram { get; set; }
+        public object DataSource { get; set; }
+        public List<ChartTitle> Titles { get; private set; }
+        public EmptyChartText EmptyChartText { get; private set; }
+        public new DevExpress.XtraPrinting.PaddingInfo Padding { get; private set; }
         public Legend Legend { get; private set; }
         public string PaletteName { get; set; }
         public SeriesCollection Series { get; private set; }

@@ -2,6 +2,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Numerics;
 using System.Text;
 using Npgsql;
@@ -12,7 +13,8 @@ namespace SqlServerTds
     {
         private enum Tipo { Inteiro, Decimal, Real, Logico, Data, Texto, Binario }
 
-        private const int Escala = 6;
+        private const int EscalaSemTipo = 6;
+        private int[] escalas;
         private readonly MemoryStream corpo = new MemoryStream();
         private readonly BinaryWriter w;
 
@@ -71,10 +73,11 @@ namespace SqlServerTds
         }
 
         /// <summary>Column metadata: each PostgreSQL column type as the nearest SQL Server type (bigint, as
-        /// count and sum give it, as int).</summary>
+        /// count and sum give it, as int; numeric with its scale, or 6 places when it has none).</summary>
         internal object Colunas(NpgsqlDataReader leitor)
         {
             var tipos = new Tipo[leitor.FieldCount];
+            escalas = leitor.GetColumnSchema().Select(c => c.NumericScale ?? EscalaSemTipo).ToArray();
             w.Write((byte)0x81);
             w.Write((ushort)leitor.FieldCount);
             for (int i = 0; i < leitor.FieldCount; i++)
@@ -82,7 +85,7 @@ namespace SqlServerTds
                 Type t = leitor.GetFieldType(i);
                 w.Write(0); w.Write((ushort)0x0001);
                 if (t == typeof(int) || t == typeof(short) || t == typeof(long)) { tipos[i] = Tipo.Inteiro; w.Write((byte)0x26); w.Write((byte)(t == typeof(short) ? 2 : 4)); }
-                else if (t == typeof(decimal)) { tipos[i] = Tipo.Decimal; w.Write((byte)0x6A); w.Write((byte)17); w.Write((byte)38); w.Write((byte)Escala); }
+                else if (t == typeof(decimal)) { tipos[i] = Tipo.Decimal; w.Write((byte)0x6A); w.Write((byte)17); w.Write((byte)38); w.Write((byte)escalas[i]); }
                 else if (t == typeof(double) || t == typeof(float)) { tipos[i] = Tipo.Real; w.Write((byte)0x6D); w.Write((byte)8); }
                 else if (t == typeof(bool)) { tipos[i] = Tipo.Logico; w.Write((byte)0x68); w.Write((byte)1); }
                 else if (t == typeof(DateTime)) { tipos[i] = Tipo.Data; w.Write((byte)0x6F); w.Write((byte)8); }
@@ -111,7 +114,7 @@ namespace SqlServerTds
                     case Tipo.Decimal:
                         if (v == null) { w.Write((byte)0); break; }
                         decimal d = Convert.ToDecimal(v);
-                        BigInteger m = new BigInteger(Math.Abs(decimal.Round(d, Escala)) * 1000000m);
+                        BigInteger m = new BigInteger(Math.Abs(decimal.Round(d, escalas[i])) * (decimal)Math.Pow(10, escalas[i]));
                         byte[] b = new byte[16];
                         byte[] mb = m.ToByteArray();
                         Array.Copy(mb, b, Math.Min(mb.Length, 16));

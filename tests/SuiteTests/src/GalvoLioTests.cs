@@ -15,14 +15,12 @@ namespace SuiteTests
     /// </summary>
     public class GalvoLioTests
     {
-        private static readonly object Servidor = SqlServerTds.Program.Inicia(14331, "Host=localhost;Port=5432;Username=postgres;Password=masterkey");
         private readonly ModeloDAL modelo = new ModeloDAL();
 
         public GalvoLioTests()
         {
-            // Enlist=false, as in Banco: Mono's in-process WCF of the MelvoLio tests leaves a completed TransactionScope behind.
-            GalvoLio.Uteis.Uteis.gConnectionStringSQLGalvoLio = "Server=127.0.0.1,14331; DataBase=galvolio;User Id=lorravex; Password=teste;Timeout=10;Enlist=false";
-            foreach (string tabela in new[] { "DETALHE_REQUISICAO", "REQUISICAO", "STATUS_REQUISICAO", "STATUS_DETALHE", "MATERIAIS", "GRUPOMATERIAL" })
+            Banco.GalvoLio();
+            foreach (string tabela in new[] { "DETALHE_HISTORICO", "MOVIMENTACOES", "MATERIAISXFORNECEDOR", "DETALHE_REQUISICAO", "REQUISICAO", "STATUS_REQUISICAO", "STATUS_DETALHE", "MATERIAIS", "GRUPOMATERIAL" })
                 modelo.ExecuteNonQuery("Delete " + tabela);
         }
 
@@ -55,8 +53,8 @@ namespace SuiteTests
         {
             var bll = new MateriaisBLL();
             int grupo = Grupo("G1", "Elétrica");
-            bll.InserirMaterial(new MATERIAIS { grupo_id = grupo, codigo = "CAB-25", descricao = "Cabo 2,5 mm", unidade = "M", minimo = 10.5m, maximo = 200m, ativo = true, imagem = new byte[] { 1, 2, 3 } });
-            bll.InserirMaterial(new MATERIAIS { grupo_id = grupo, codigo = "CAB-40", descricao = "Cabo 4 mm", unidade = "M", ativo = false });
+            bll.InserirMaterial(new MATERIAIS { grupo_id = grupo, codigo = "CAB-25", descricao = "Cabo 2,5 mm", unidade = "M", dt_inclusao = DateTime.Today, minimo = 10.5m, maximo = 200m, ativo = true, imagem = new byte[] { 1, 2, 3 } });
+            bll.InserirMaterial(new MATERIAIS { grupo_id = grupo, codigo = "CAB-40", descricao = "Cabo 4 mm", unidade = "M", dt_inclusao = DateTime.Today, ativo = false });
 
             MATERIAIS cabo = bll.CarregaMateriais(TipoBusca.PRIMEIRO, 0);
             Assert.Equal(new object[] { "CAB-25", 10.5m, 200m, true }, new object[] { cabo.codigo, cabo.minimo, cabo.maximo, cabo.ativo });

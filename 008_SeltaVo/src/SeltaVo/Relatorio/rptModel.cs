@@ -9,15 +9,14 @@ namespace SeltaVo.Relatorio
     /// </summary>
     public class rptModel : XtraReport
     {
-        public XRLabel lblEmpresa = new XRLabel { Campo = "Nome", Location = new Point(20, 20), Size = new Size(700, 20) };
-        public XRLabel lblTitulo = new XRLabel { Font = new Font("Arial", 14F, FontStyle.Bold), Location = new Point(20, 45), Size = new Size(1120, 28) };
-        public WinControlContainer winControlContainer1 = new WinControlContainer { Location = new Point(20, 85) };
+        public XRLabel lblEmpresa = new XRLabel { Location = new Point(0, 0), Size = new Size(700, 20) };
+        public XRLabel lblTitulo = new XRLabel { Font = new Font("Arial", 14F, FontStyle.Bold), Location = new Point(0, 25), Size = new Size(1120, 28) };
+        public WinControlContainer winControlContainer1 = new WinControlContainer { Location = new Point(0, 65) };
 
         public rptModel()
         {
-            Itens.Add(lblEmpresa);
-            Itens.Add(lblTitulo);
-            Itens.Add(winControlContainer1);
+            lblEmpresa.DataBindings.Add(new XRBinding("Text", null, "Nome"));
+            Bands.Add(new DetailBand { Controls = { lblEmpresa, lblTitulo, winControlContainer1 } });
         }
     }
 }

@@ -1,0 +1,17 @@
+/* GalvoLio run by test.sh (Firebird, LorravexGE): company, users, suppliers, a client, a work and
+   a payment release with two items for the borderô. */
+DELETE FROM DR_PAGAMENTOSLIBERACAODET; DELETE FROM DR_PAGAMENTOSLIBERACAO; DELETE FROM DR_AGENDAFINANC; DELETE FROM DR_CCUSTO;
+DELETE FROM DR_FORNECEDORES; DELETE FROM DR_CLIENTES; DELETE FROM "CF_Usuario"; DELETE FROM "CF_Empresa"; DELETE FROM DR_OBRAS WHERE SEQUENCIA = 31;
+INSERT INTO "CF_Empresa" ("Empresa", "Nome", "RazaoSocial", "Endereco", "Cidade", "Estado", BAIRRO, FONE, EMAIL, CEP)
+  VALUES ('01', 'Construtora Exemplo', 'Construtora Exemplo Ltda', 'Rua das Flores, 100', 'Curitiba', 'PR', 'Centro', '41 3333-0000', 'contato@exemplo.com.br', '80000-000');
+INSERT INTO "CF_Usuario" (SEQUENCIA, "Usuario") VALUES (7, 'ANA');
+INSERT INTO "CF_Usuario" (SEQUENCIA, "Usuario") VALUES (8, 'BRUNO');
+INSERT INTO DR_FORNECEDORES (SEQUENCIA, NOME, CCPADRAO) VALUES (21, 'Casa dos Cabos', 5);
+INSERT INTO DR_FORNECEDORES (SEQUENCIA, NOME, CCPADRAO) VALUES (22, 'Hidro Sul', 5);
+INSERT INTO DR_CLIENTES (CODCLIENTE, NOME) VALUES (11, 'Condomínio Jardim');
+INSERT INTO DR_CCUSTO VALUES (5, '1.01', 'Materiais de obra');
+INSERT INTO DR_OBRAS (SEQUENCIA, DESCRICAO, TIPO) VALUES (31, 'Obra Centro', 1);
+INSERT INTO DR_PAGAMENTOSLIBERACAO VALUES (501, 11, 31, 21, 'Material', 'NF-1234', '2026-03-02');
+INSERT INTO DR_PAGAMENTOSLIBERACAODET VALUES (1, 501, 'Cabo 2,5 mm', 100, 2.5, 250);
+INSERT INTO DR_PAGAMENTOSLIBERACAODET VALUES (2, 501, 'Tubo PVC 20 mm', 10, 12, 120);
+COMMIT;

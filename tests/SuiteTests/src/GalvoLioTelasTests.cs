@@ -1,0 +1,178 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalvoLio;
+using GalvoLio.Buscas;
+using GalvoLio.Cadastros;
+using GalvoLio.Cadastros.Bordero;
+using GalvoLio.Cadastros.Estoque;
+using GalvoLio.DataAccessLayer;
+using Npgsql;
+using Xunit;
+
+namespace SuiteTests
+{
+    /// <summary>
+    /// GalvoLio's screens as its main window and Program open them, on the sample data of
+    /// tests/GalvoLio (PostgreSQL behind the SQL Server stand-in, and Firebird for LorravexGE).
+    /// </summary>
+    public class GalvoLioTelasTests
+    {
+        private readonly ModeloDAL modelo = new ModeloDAL();
+
+        public GalvoLioTelasTests()
+        {
+            Banco.GalvoLio();
+            GalvoLio.Uteis.Uteis.UsuarioSUPER = true;
+            using (var pg = new NpgsqlConnection("Host=localhost;Port=5432;Username=postgres;Password=masterkey;Database=galvolio;Enlist=false"))
+            using (var cmd = new NpgsqlCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "galvolio.sql")), pg))
+            {
+                pg.Open();
+                cmd.ExecuteNonQuery();
+            }
+            foreach (string tabela in new[] { "DR_PAGAMENTOSLIBERACAODET", "DR_PAGAMENTOSLIBERACAO", "DR_AGENDAFINANC", "DR_CLIENTES", "DR_FORNECEDORES" })
+                Banco.Executa("DELETE FROM " + tabela);
+        }
+
+        private static T Controle<T>(Control tela, string nome) where T : Control
+        {
+            return (T)tela.Controls.Find(nome, true).Single();
+        }
+
+        private static void Clica(Control tela, string botao)
+        {
+            tela.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == botao).PerformClick();
+        }
+
+        [Fact]
+        public void Main_window_opens_each_screen_once_inside_it()
+        {
+            using (var principal = new FrmMainsGalvoLio())
+            {
+                principal.Show();
+                principal.frmMateriais = (FrmMateriais)principal.AbreTela(principal.frmMateriais, typeof(FrmMateriais), false);
+                Form mesma = principal.AbreTela(principal.frmMateriais, typeof(FrmMateriais), false);
+                Assert.Same(principal.frmMateriais, mesma);
+                Assert.Same(principal, mesma.MdiParent);
+                Assert.Equal("Cabo 2,5 mm", Controle<TextBox>(mesma, "txtdescricao").Text);
+            }
+        }
+
+        [Fact]
+        public void Materials_screen_shows_the_first_material_and_browses_to_the_next()
+        {
+            using (var tela = new FrmMateriais())
+            {
+                tela.Show();
+                Assert.Equal("CAB-25", Controle<TextBox>(tela, "txtcodigo").Text);
+                Assert.Equal("Cabo 2,5 mm (tabela)", Controle<ComboBox>(tela, "cmbProduto").Text);
+                Clica(tela, "dbNavMvNext");
+                Assert.Equal("Tubo PVC 20 mm", Controle<TextBox>(tela, "txtdescricao").Text);
+                Clica(tela, "dbNavMvPrev");
+                Assert.Equal("CAB-25", Controle<TextBox>(tela, "txtcodigo").Text);
+            }
+        }
+
+        [Fact]
+        public void Group_screen_saves_an_edited_description()
+        {
+            using (var tela = new FrmGrupoMateriais())
+            {
+                tela.Show();
+                Controle<TextBox>(tela, "txtdescricao").Text = "Elétrica predial";
+                Clica(tela, "dbCtlSave");
+            }
+            Assert.Equal("Elétrica predial", modelo.getResultEscalarString("select descricao from GRUPOMATERIAL where grupo_id = 1"));
+        }
+
+        [Fact]
+        public void Search_dialog_lists_matching_rows_and_returns_the_chosen_id()
+        {
+            using (var busca = new FrmBuscaModelo("MATERIAIS", new[] { "codigo", "descricao" }, new[] { "Código", "Descrição" }, new[] { 'E', 'E' }, new[] { "descricao" }, "material_id", "cabo", null))
+            {
+                busca.Show();
+                DataGridView grade = Todos<DataGridView>(busca).Single();
+                Assert.Equal(new[] { "Cabo 2,5 mm", "Cabo 4 mm" }, grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["descricao"].Value));
+                Assert.Equal("Descrição", grade.Columns["descricao"].HeaderText);
+                grade.CurrentCell = grade.Rows[1].Cells["codigo"];
+                Todos<Button>(busca).Single(b => b.Text == "Selecionar").PerformClick();
+                Assert.Equal(3, busca._idAtual);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<T> Todos<T>(Control tela) where T : Control
+        {
+            return tela.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos<Control>(c))).OfType<T>();
+        }
+
+        [Fact]
+        public void Stock_entry_adds_a_movement_and_raises_the_balance()
+        {
+            using (var tela = new FrmEntradaEstoque())
+            {
+                tela.Show();
+                Todos<NumericUpDown>(tela).Single().Value = 25;
+                Todos<Button>(tela).Single(b => b.Text == "Gravar").PerformClick();
+                Assert.Contains("325,00", Todos<Label>(tela).Select(l => l.Text).Single(t => t.StartsWith("Saldo")));
+            }
+            Assert.Equal(2, modelo.getResultEscalar("select count(*) from MOVIMENTACOES where material_id = 1 and tipo_mov = 'E'"));
+        }
+
+        [Fact]
+        public void Material_supplier_link_is_made_from_the_available_list()
+        {
+            Banco.Executa("INSERT INTO DR_FORNECEDORES (SEQUENCIA, NOME) VALUES (21, 'Casa dos Cabos')");
+            GalvoLio.Uteis.Uteis.UsandoLorravexGE = true;
+            using (var tela = new FrmMaterialxFornecedor { _idMaterial = 1 })
+            {
+                tela.Show();
+                Todos<Button>(tela).Single(b => b.Text == "< Vincular").PerformClick();
+                Assert.Equal("Casa dos Cabos", Todos<DataGridView>(tela).First().Rows[0].Cells["Fornecedor"].Value);
+            }
+            GalvoLio.Uteis.Uteis.UsandoLorravexGE = false;
+            Assert.Equal(21, modelo.getResultEscalar("select fornecedor_id from MATERIAISXFORNECEDOR where material_id = 1"));
+        }
+
+        [Fact]
+        public void Bordero_of_a_payment_release_is_written_with_its_items_and_one_receivable()
+        {
+            Banco.Executa("INSERT INTO DR_PAGAMENTOSLIBERACAO VALUES (501, 11, 31, 21, 'Material', 'NF-1234', '2026-03-02')");
+            Banco.Executa("INSERT INTO DR_PAGAMENTOSLIBERACAODET VALUES (1, 501, 'Cabo 2,5 mm', 100, 2.5, 250)");
+            Banco.Executa("INSERT INTO DR_PAGAMENTOSLIBERACAODET VALUES (2, 501, 'Tubo PVC 20 mm', 10, 12, 120)");
+            GalvoLio.Uteis.Uteis.gIdPedido = 501;
+            EventHandler ocioso = null;
+            ocioso = (s, e) =>
+            {
+                Form tela = Application.OpenForms.OfType<GerarBordero>().FirstOrDefault();
+                if (tela == null) return;
+                Application.Idle -= ocioso;
+                Button parcela = Todos<Button>(tela).Single(b => b.Text == "Gerar Parcela");
+                parcela.PerformClick();
+                parcela.PerformClick();
+                tela.Close();
+            };
+            Application.Idle += ocioso;
+            new GerarBordero().GerarBorderoPorProjeto();
+
+            Assert.Equal("NF-1234", modelo.getResultEscalarString("select nota from BORDERO where fornecedor_id = 21 and projeto_id = 501"));
+            Assert.Equal(370.0, modelo.getResultEscalarFloat("select sum(valor_total) from ITEM_BORDERO"));
+            Assert.Equal(1, modelo.getResultEscalar("select count(*) from PARCELAMENTO_NAVISGE"));
+            Assert.Equal("370 11 NF-1234", Banco.Executa("SELECT CAST(VALOR AS INTEGER) || ' ' || CLIENTE || ' ' || NUMERODOC FROM DR_AGENDAFINANC"));
+        }
+
+        [Fact]
+        public void Export_gives_the_crm_client_the_code_of_the_chosen_lorravexge_client()
+        {
+            Banco.Executa("INSERT INTO DR_CLIENTES (CODCLIENTE, NOME) VALUES (11, 'Condomínio Jardim')");
+            using (var tela = new FrmImportacao())
+            {
+                tela.Show();
+                Assert.Equal(41, Todos<NumericUpDown>(tela).Single().Value);
+                Todos<Button>(tela).Single(b => b.Text == "Exportar código").PerformClick();
+            }
+            Assert.Equal(11, modelo.getResultEscalar("select codcliente from lorravex.Cliente where cliente_id = 41"));
+        }
+    }
+}
