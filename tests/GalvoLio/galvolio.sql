@@ -1,6 +1,6 @@
 /* GalvoLio run by test.sh (PostgreSQL database galvolio, behind the SQL Server stand-in): statuses,
    stock 1, two groups, three materials (one inactive), a requisition of user 7 with two items,
-   stock entries, the company, users, suppliers, a CRM client and a CRM product. */
+   stock entries and an outflow, the company, users, suppliers, a CRM client and a CRM product. */
 DELETE FROM detalhe_historico; DELETE FROM movimentacoes; DELETE FROM detalhe_requisicao; DELETE FROM requisicao;
 DELETE FROM materiaisxfornecedor; DELETE FROM materiais; DELETE FROM grupomaterial; DELETE FROM estoque;
 DELETE FROM status_requisicao; DELETE FROM status_detalhe; DELETE FROM usuario_es; DELETE FROM usuario; DELETE FROM item_bordero; DELETE FROM parcelamento_navisge;
@@ -16,7 +16,8 @@ INSERT INTO materiais OVERRIDING SYSTEM VALUE VALUES (1, 1, 'CAB-25', 'Cabo 2,5 
 INSERT INTO requisicao OVERRIDING SYSTEM VALUE VALUES (1, 7, now(), 'Obra Centro', 1, false);
 INSERT INTO detalhe_requisicao OVERRIDING SYSTEM VALUE VALUES (1, 1, 1, 50, 1, now()), (2, 1, 2, 4, 1, now());
 INSERT INTO movimentacoes (estoque_id, material_id, tipo_mov, dt_solicitacao, dt_movimentacao, tempo, usuario_id, status, quantidade, observacao)
-  VALUES (1, 1, 'E', now(), now(), 0, 7, 4, 300, 'Compra'), (1, 2, 'E', now(), now(), 0, 7, 4, 40, 'Compra');
+  VALUES (1, 1, 'E', now(), now(), 0, 7, 4, 300, 'Compra'), (1, 2, 'E', now(), now(), 0, 7, 4, 40, 'Compra'),
+  (1, 1, 'S', now(), now(), 0, 7, 4, 20, 'Obra Centro');
 SELECT setval(pg_get_serial_sequence(t, c), 100) FROM (VALUES ('grupomaterial', 'grupo_id'), ('materiais', 'material_id'), ('requisicao', 'requisicao_id'),
   ('detalhe_requisicao', 'detalhe_id'), ('estoque', 'estoque_id')) AS s(t, c);
 INSERT INTO usuario VALUES (7, 'ANA');

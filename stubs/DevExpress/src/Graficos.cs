@@ -221,16 +221,26 @@ namespace DevExpress.XtraCharts
         {
             g.FillRectangle(Brushes.White, area);
             float x = area.Left + 4, topo = area.Top + 4;
-            for (int i = 0; i < Series.Count; i++)
+            for (int i = 0; i < (Legend.Visible ? Series.Count : 0); i++)
             {
                 string texto = Series[i].LegendText ?? Series[i].Name;
                 using (var pincel = new SolidBrush(Cor(i))) g.FillRectangle(pincel, x, topo + 2, 12, 12);
                 g.DrawString(texto, Font, Brushes.Black, x + 16, topo);
                 x += 16 + g.MeasureString(texto, Font).Width + 12;
             }
+            foreach (ChartTitle titulo in Titles)
+            {
+                g.DrawString(titulo.Text, titulo.Font ?? Font, Brushes.Black, area.Left + (area.Width - g.MeasureString(titulo.Text, titulo.Font ?? Font).Width) / 2, topo);
+                topo += (titulo.Font ?? Font).Height + 4;
+            }
             topo += 24;
             var pontos = Series.SelectMany(s => s.Points).ToList();
             if (pontos.Count == 0) return;
+            if (Series.Any(s => s.View is SideBySideBarSeriesView))
+            {
+                DesenhaBarras(g, area, topo);
+                return;
+            }
 
             var argumentos = pontos.Select(p => Convert.ToString(p.Argument)).Distinct().ToList();
             var datas = pontos.SelectMany(p => p.Values).Select(Convert.ToDateTime).ToList();
@@ -268,6 +278,32 @@ namespace DevExpress.XtraCharts
                     }
             }
             g.DrawLine(Pens.Black, esquerda, baixo, direita, baixo);
+        }
+
+        /// <summary>Bars side by side: one slot per argument, each series' bar from zero to the point's value.</summary>
+        private void DesenhaBarras(Graphics g, Rectangle area, float topo)
+        {
+            var argumentos = Series.SelectMany(s => s.Points).Select(p => Convert.ToString(p.Argument)).Distinct().ToList();
+            double maximo = Math.Max(Series.SelectMany(s => s.Points).Max(p => Convert.ToDouble(p.Values[0])), 1);
+            float baixo = area.Bottom - 20, esquerda = area.Left + 40, largura = (area.Right - 10 - esquerda) / argumentos.Count;
+            g.DrawLine(Pens.Black, esquerda, topo, esquerda, baixo);
+            g.DrawLine(Pens.Black, esquerda, baixo, area.Right - 10, baixo);
+            g.DrawString(maximo.ToString("n0"), Font, Brushes.Black, area.Left, topo);
+            for (int k = 0; k < Series.Count; k++)
+            {
+                double proporcao = (Series[k].View as SideBySideBarSeriesView)?.BarWidth ?? 0.6;
+                using (var pincel = new SolidBrush(Cor(k)))
+                    foreach (SeriesPoint p in Series[k].Points)
+                    {
+                        int i = argumentos.IndexOf(Convert.ToString(p.Argument));
+                        float altura = (float)(Convert.ToDouble(p.Values[0]) / maximo * (baixo - topo)), barra = (float)(largura * proporcao / Series.Count);
+                        float x = esquerda + i * largura + (largura - barra * Series.Count) / 2 + k * barra;
+                        g.FillRectangle(pincel, x, baixo - altura, barra, altura);
+                        g.DrawString(Convert.ToDouble(p.Values[0]).ToString("n0"), Font, Brushes.Black, x, baixo - altura - Font.Height);
+                    }
+            }
+            for (int i = 0; i < argumentos.Count; i++)
+                g.DrawString(argumentos[i], Font, Brushes.Black, esquerda + i * largura + 2, baixo + 2);
         }
 
         private Color Cor(int indice)

@@ -115,7 +115,7 @@ namespace SuiteTests
                 tela.Show();
                 Todos<NumericUpDown>(tela).Single().Value = 25;
                 Todos<Button>(tela).Single(b => b.Text == "Gravar").PerformClick();
-                Assert.Contains("325,00", Todos<Label>(tela).Select(l => l.Text).Single(t => t.StartsWith("Saldo")));
+                Assert.Contains("305,00", Todos<Label>(tela).Select(l => l.Text).Single(t => t.StartsWith("Saldo")));
             }
             Assert.Equal(2, modelo.getResultEscalar("select count(*) from MOVIMENTACOES where material_id = 1 and tipo_mov = 'E'"));
         }
