@@ -25,6 +25,8 @@ namespace SuiteTests
         public GalvoLioTelasTests()
         {
             Banco.GalvoLio();
+            // Program keeps the main window that the screens clear their field on when they close.
+            typeof(FrmMainsGalvoLio).Assembly.GetType("GalvoLio.Program").GetField("frmMain").SetValue(null, new FrmMainsGalvoLio());
             GalvoLio.Uteis.Uteis.UsuarioSUPER = true;
             using (var pg = new NpgsqlConnection("Host=localhost;Port=5432;Username=postgres;Password=masterkey;Database=galvolio;Enlist=false"))
             using (var cmd = new NpgsqlCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "galvolio.sql")), pg))
@@ -107,6 +109,60 @@ namespace SuiteTests
             return tela.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos<Control>(c))).OfType<T>();
         }
 
+        /// <summary>Runs acao on the first open form of type T (and then closes it) once the dialog that a click opened is idle.</summary>
+        private static void QuandoAbrir<T>(Action<T> acao, Func<T, bool> qual = null) where T : Form
+        {
+            EventHandler ocioso = null;
+            ocioso = (s, e) =>
+            {
+                T tela = Application.OpenForms.OfType<T>().FirstOrDefault(qual ?? (f => true));
+                if (tela == null) return;
+                Application.Idle -= ocioso;
+                acao(tela);
+                tela.Close();
+            };
+            Application.Idle += ocioso;
+        }
+
+        /// <summary>Answers the next message box with the button of that text.</summary>
+        private static void Responde(string botao)
+        {
+            QuandoAbrir<Form>(caixa => Todos<Button>(caixa).Single(b => b.Text == botao).PerformClick(), f => f.GetType().Name.Contains("MessageBox"));
+        }
+
+        [Fact]
+        public void New_requisition_is_saved_with_the_items_picked_for_it()
+        {
+            using (var tela = new FrmRequisicoes())
+            {
+                tela.Show();
+                Controle<ComboBox>(tela, "cmbUsuario").SelectedValue = 8;
+                QuandoAbrir<GalvoLio.Cadastros.Requisições.FrmRequisicaoSelDetalhes>(itens =>
+                {
+                    DataGridView materiais = Todos<DataGridView>(itens).Single();
+                    materiais.CurrentCell = materiais.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["material_id"].Value == 2).Cells["Material"];
+                    Todos<NumericUpDown>(itens).Single().Value = 3;
+                    Todos<Button>(itens).Single(b => b.Text == "Adicionar").PerformClick();
+                });
+                Controle<Button>(tela, "bNovoEnd").PerformClick();
+                Responde("No");
+                Clica(tela, "dbCtlSave");
+            }
+            int requisicao = modelo.getResultEscalar("select requisicao_id from REQUISICAO where usuario_id = 8");
+            Assert.Equal(3.0, modelo.getResultEscalarFloat("select quantidade from DETALHE_REQUISICAO where material_id = 2 and requisicao_id = " + requisicao));
+        }
+
+        [Fact]
+        public void Item_of_a_saved_requisition_opens_on_that_item()
+        {
+            using (var tela = new GalvoLio.Cadastros.Requisições.FrmRequisicaoDetalhe { _idAtual = 2, _idRequisicao = 1, _statusAtual = "A", _statusAtualRequisicao = "A" })
+            {
+                tela.Show();
+                Assert.Equal(2, Controle<ComboBox>(tela, "cmbMaterial").SelectedValue);
+                Assert.Equal(4, Controle<NumericUpDown>(tela, "NumQtd").Value);
+            }
+        }
+
         [Fact]
         public void Stock_entry_adds_a_movement_and_raises_the_balance()
         {
@@ -142,18 +198,12 @@ namespace SuiteTests
             Banco.Executa("INSERT INTO DR_PAGAMENTOSLIBERACAODET VALUES (1, 501, 'Cabo 2,5 mm', 100, 2.5, 250)");
             Banco.Executa("INSERT INTO DR_PAGAMENTOSLIBERACAODET VALUES (2, 501, 'Tubo PVC 20 mm', 10, 12, 120)");
             GalvoLio.Uteis.Uteis.gIdPedido = 501;
-            EventHandler ocioso = null;
-            ocioso = (s, e) =>
+            QuandoAbrir<GerarBordero>(tela =>
             {
-                Form tela = Application.OpenForms.OfType<GerarBordero>().FirstOrDefault();
-                if (tela == null) return;
-                Application.Idle -= ocioso;
                 Button parcela = Todos<Button>(tela).Single(b => b.Text == "Gerar Parcela");
                 parcela.PerformClick();
                 parcela.PerformClick();
-                tela.Close();
-            };
-            Application.Idle += ocioso;
+            });
             new GerarBordero().GerarBorderoPorProjeto();
 
             Assert.Equal("NF-1234", modelo.getResultEscalarString("select nota from BORDERO where fornecedor_id = 21 and projeto_id = 501"));

@@ -254,7 +254,7 @@ namespace GalvoLio.Cadastros.Requisições
             if (LicenseManager.UsageMode != LicenseUsageMode.Designtime)
             {
                 // 0 and -1 load the current record, -4 the first, -2 the next and -3 the last. Any
-                // other value, including a positive id, loads with TipoBusca.Anterior.
+                // other value, such as the positive id the callers pass, loads the record _idAtual.
                 if (id == -1 || id == 0)
                 {
                     _DETALHE = _DetalheBLL.CarregaDetalhesRequisicao(TipoBusca.Atual, _idAtual);
@@ -273,7 +273,7 @@ namespace GalvoLio.Cadastros.Requisições
                 }
                 else
                 {
-                    _DETALHE = _DetalheBLL.CarregaDetalhesRequisicao(TipoBusca.Anterior, _idAtual);
+                    _DETALHE = _DetalheBLL.CarregaDetalhesRequisicao(TipoBusca.Atual, _idAtual);
                 }
 
                 // A requisicao_id of 0 means no line was found.
