@@ -1,6 +1,6 @@
 /* Firebird schema of the Lorravex database, in its plainest working form: the tables and
    columns that the code's SQL uses. Run by db/start-firebird.sh. */
-CREATE TABLE "CF_Empresa" ("Empresa" VARCHAR(20) NOT NULL PRIMARY KEY, "Nome" VARCHAR(100));
+CREATE TABLE "CF_Empresa" ("Empresa" VARCHAR(20) NOT NULL PRIMARY KEY, "RazaoSocial" VARCHAR(100));
 CREATE TABLE DR_OBRAS (SEQUENCIA INTEGER NOT NULL PRIMARY KEY, DESCRICAO VARCHAR(100), TIPO INTEGER, STATUS INTEGER,
   PROP_ACOMP INTEGER, CODCLIENTE INTEGER);
 CREATE TABLE OS_FASECAPA (SEQUENCIA INTEGER NOT NULL PRIMARY KEY, SEQOS INTEGER, CODIGO VARCHAR(20), DESCRICAO VARCHAR(100),
@@ -76,7 +76,7 @@ CREATE TABLE GR_RESULTADOS_OS (SEQCONSULTA INTEGER, FASE VARCHAR(200), DT_INICIO
 /* GalvoLio (009) on LorravexGE: company and user columns, supplier default cost centre, cost
    centres (with the udf_trim function their query uses), payment releases with their items,
    and the financial schedule that its borderô writes to. */
-ALTER TABLE "CF_Empresa" ADD "RazaoSocial" VARCHAR(100), ADD "Endereco" VARCHAR(100), ADD "Cidade" VARCHAR(60), ADD "Estado" VARCHAR(2),
+ALTER TABLE "CF_Empresa" ADD "Endereco" VARCHAR(100), ADD "Cidade" VARCHAR(60), ADD "Estado" VARCHAR(2),
   ADD BAIRRO VARCHAR(60), ADD FONE VARCHAR(30), ADD FAX VARCHAR(30), ADD EMAIL VARCHAR(100), ADD CEP VARCHAR(10), ADD "Foto" BLOB SUB_TYPE 0;
 ALTER TABLE "CF_Usuario" ADD DATAFININI TIMESTAMP, ADD DATAFINFIN TIMESTAMP;
 ALTER TABLE DR_FORNECEDORES ADD CCPADRAO INTEGER;

@@ -70,10 +70,11 @@ namespace GalvoLio.DataAccessLayer
             return command;
         }
 
+        /// <summary>Without an image: it is written only through UpdateImagemProduto.</summary>
         public bool InserirMaterial(MATERIAIS _Material)
         {
-            return Grava(Material("INSERT INTO MATERIAIS(grupo_id, codigo, descricao, especificacao, unidade, dt_inclusao, minimo, maximo, ativo, imagem)" +
-                " VALUES(@grupo_id, @codigo, @descricao, @especificacao, @unidade, @dt_inclusao, @minimo, @maximo, @ativo, @imagem)", _Material));
+            return Grava(Material("INSERT INTO MATERIAIS(grupo_id, codigo, descricao, especificacao, unidade, dt_inclusao, minimo, maximo, ativo)" +
+                " VALUES(@grupo_id, @codigo, @descricao, @especificacao, @unidade, @dt_inclusao, @minimo, @maximo, @ativo)", _Material));
         }
 
         /// <summary>The image is kept; it changes only through UpdateImagemProduto.</summary>

@@ -12,7 +12,7 @@ INSERT INTO estoque OVERRIDING SYSTEM VALUE VALUES (1, 'Almoxarifado');
 INSERT INTO grupomaterial OVERRIDING SYSTEM VALUE VALUES (1, 'ELE', 'Elétrica'), (2, 'HID', 'Hidráulica');
 INSERT INTO materiais OVERRIDING SYSTEM VALUE VALUES (1, 1, 'CAB-25', 'Cabo 2,5 mm', 'Cabo flexível 2,5 mm', 'M', now(), 10, 500, true, NULL),
   (2, 2, 'TUB-20', 'Tubo PVC 20 mm', 'Tubo soldável 20 mm', 'BR', now(), 5, 100, true, NULL),
-  (3, 1, 'CAB-40', 'Cabo 4 mm', 'Cabo flexível 4 mm', 'M', now(), 0, 0, false, NULL);
+  (3, 1, 'CAB-40', 'Cabo 4 mm', 'Cabo flexível 4 mm', 'M', now(), 1, 50, false, NULL);
 INSERT INTO requisicao OVERRIDING SYSTEM VALUE VALUES (1, 7, now(), 'Obra Centro', 1, false);
 INSERT INTO detalhe_requisicao OVERRIDING SYSTEM VALUE VALUES (1, 1, 1, 50, 1, now()), (2, 1, 2, 4, 1, now());
 INSERT INTO movimentacoes (estoque_id, material_id, tipo_mov, dt_solicitacao, dt_movimentacao, tempo, usuario_id, status, quantidade, observacao)

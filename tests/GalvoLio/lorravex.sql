@@ -2,8 +2,8 @@
    a payment release with two items for the borderô. */
 DELETE FROM DR_PAGAMENTOSLIBERACAODET; DELETE FROM DR_PAGAMENTOSLIBERACAO; DELETE FROM DR_AGENDAFINANC; DELETE FROM DR_CCUSTO;
 DELETE FROM DR_FORNECEDORES; DELETE FROM DR_CLIENTES; DELETE FROM "CF_Usuario"; DELETE FROM "CF_Empresa"; DELETE FROM DR_OBRAS WHERE SEQUENCIA = 31;
-INSERT INTO "CF_Empresa" ("Empresa", "Nome", "RazaoSocial", "Endereco", "Cidade", "Estado", BAIRRO, FONE, EMAIL, CEP)
-  VALUES ('01', 'Construtora Exemplo', 'Construtora Exemplo Ltda', 'Rua das Flores, 100', 'Curitiba', 'PR', 'Centro', '41 3333-0000', 'contato@exemplo.com.br', '80000-000');
+INSERT INTO "CF_Empresa" ("Empresa", "RazaoSocial", "Endereco", "Cidade", "Estado", BAIRRO, FONE, EMAIL, CEP)
+  VALUES ('01', 'Construtora Exemplo Ltda', 'Rua das Flores, 100', 'Curitiba', 'PR', 'Centro', '41 3333-0000', 'contato@exemplo.com.br', '80000-000');
 INSERT INTO "CF_Usuario" (SEQUENCIA, "Usuario") VALUES (7, 'ANA');
 INSERT INTO "CF_Usuario" (SEQUENCIA, "Usuario") VALUES (8, 'BRUNO');
 INSERT INTO DR_FORNECEDORES (SEQUENCIA, NOME, CCPADRAO) VALUES (21, 'Casa dos Cabos', 5);

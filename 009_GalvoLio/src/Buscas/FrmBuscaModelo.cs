@@ -11,8 +11,9 @@ namespace GalvoLio.Buscas
     /// <summary>
     /// Search dialog of the register screens: lists the rows of their table whose search fields
     /// hold the text (ModeloBLL.BuscaRegistros), under the given captions and alignments
-    /// ('E' left, 'C' centre, 'D' right), in the given order. Choosing a row (double click, Enter
-    /// or "Selecionar") puts its id in _idAtual and closes; 0 means nothing was chosen.
+    /// ('E' left, 'C' centre, 'D' right), in the given order; with _buscaModelo false and a
+    /// NomeBusca it runs that named search instead (MATERIAIS, REQUISITOS). Choosing a row (double
+    /// click, Enter or "Selecionar") puts its id in _idAtual and closes; 0 means nothing was chosen.
     /// </summary>
     public class FrmBuscaModelo : Form
     {
@@ -20,7 +21,8 @@ namespace GalvoLio.Buscas
         public bool _buscaModelo;
         public string NomeBusca;
 
-        private readonly string tabela, campoId;
+        private readonly string tabela;
+        private string campoId;
         private readonly string[] camposBusca, camposDescricao, camposOrdenacao;
         private readonly char[] camposAlinhamento;
         private readonly TextBox txtBusca = new TextBox { Location = new Point(12, 12), Width = 480 };
@@ -53,6 +55,15 @@ namespace GalvoLio.Buscas
 
         private void Pesquisa()
         {
+            if (!_buscaModelo && (NomeBusca == "MATERIAIS" || NomeBusca == "REQUISITOS"))
+            {
+                campoId = NomeBusca == "MATERIAIS" ? "material_id" : "requisicao_id";
+                grdBusca.DataSource = NomeBusca == "MATERIAIS" ? new MateriaisBLL().BuscaMateriais(txtBusca.Text.Trim())
+                    : new RequisicaoBLL().BuscaRequisicoes(txtBusca.Text.Trim(), Uteis.Uteis.gIdUsuario, false, false);
+                foreach (string coluna in new[] { campoId, "usuario_id" })
+                    if (grdBusca.Columns.Contains(coluna)) grdBusca.Columns[coluna].Visible = false;
+                return;
+            }
             List<Dictionary<string, string>> registros = new ModeloBLL().BuscaRegistros(tabela, camposBusca, camposOrdenacao, campoId, txtBusca.Text.Trim());
             DataTable linhas = new DataTable();
             linhas.Columns.Add(campoId);

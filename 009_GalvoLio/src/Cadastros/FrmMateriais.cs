@@ -406,12 +406,9 @@ namespace GalvoLio.Cadastros
             DataTable dt = _MateriaisBLL.CarregaMateriasPorProduto(_idAtual);
             cmbProduto.DataSource = dt;
             //verificando se existe produto vinculado a este material
-            if (dt.Rows.Count > 0)
-            {
-                // A material that has a linked price-table product cannot have its code changed
-                // from this form.
-                txtcodigo.Enabled = false;
-            }
+            // A material that has a linked price-table product cannot have its code changed
+            // from this form; one without links can.
+            txtcodigo.Enabled = dt.Rows.Count == 0;
         }
 
         private void CarregaComboProdutoFornecedor()
@@ -481,6 +478,7 @@ namespace GalvoLio.Cadastros
         {
             MudaStatus("I");
             LimpaTela();
+            txtcodigo.Enabled = true;
             txtcodigo.Focus();
             // Unit defaults to "UN" after the fields are cleared.
             txtUnidade.Text = "UN";

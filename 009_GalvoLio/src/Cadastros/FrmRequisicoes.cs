@@ -613,6 +613,13 @@ namespace GalvoLio.Cadastros
                     MudaStatus("O");
                    
                 }
+                //Modo de edição
+                else if (_statusAtual == "A")
+                {
+                    MontaDicionarioCampos();
+                    this._RequisicaoBLL.UpdateRequisicao(_REQUISICAO);
+                    MudaStatus("O");
+                }
 
                 // This prompt runs after any successful validation, not only after an inclusion.
                 // Answering No closes the form.

@@ -189,6 +189,14 @@ namespace SuiteTests
         }
 
         [Fact]
+        public void Printed_report_header_shows_the_company_name()
+        {
+            Banco.Executa("UPDATE OR INSERT INTO \"CF_Empresa\" (\"Empresa\", \"RazaoSocial\") VALUES ('01', 'Construtora Exemplo Ltda') MATCHING (\"Empresa\")");
+            var relatorio = new SeltaVo.Relatorio.rptModel();
+            Assert.Equal("Construtora Exemplo Ltda", new ModeloDAL().CarregaEmpresa("01").Rows[0][relatorio.lblEmpresa.DataBindings.Single().DataMember]);
+        }
+
+        [Fact]
         public void Connection_test_fails_for_a_database_that_cannot_be_opened()
         {
             Assert.True(new ModeloDAL().ConectionTestBD());

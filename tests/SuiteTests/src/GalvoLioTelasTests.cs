@@ -104,6 +104,50 @@ namespace SuiteTests
             }
         }
 
+        [Fact]
+        public void Materials_and_requisitions_search_opens_the_chosen_record()
+        {
+            modelo.ExecuteNonQuery("INSERT INTO REQUISICAO (usuario_id, dt_inclusao, observacao, status, finalizado) VALUES (8, '2026-03-02', 'Obra Norte', 1, 0)");
+            Action<FrmBuscaModelo, string, int> escolhe = (busca, coluna, id) =>
+            {
+                DataGridView grade = Todos<DataGridView>(busca).Single();
+                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[coluna].Value) == id).Cells[2];
+                Todos<Button>(busca).Single(b => b.Text == "Selecionar").PerformClick();
+            };
+            using (var tela = new FrmMateriais())
+            {
+                tela.Show();
+                QuandoAbrir<FrmBuscaModelo>(busca => escolhe(busca, "material_id", 3));
+                Clica(tela, "dbSearchActButton");
+                Assert.Equal("Cabo 4 mm", Controle<TextBox>(tela, "txtdescricao").Text);
+            }
+            using (var tela = new FrmRequisicoes { _idAtual = 1 })
+            {
+                tela.Show();
+                QuandoAbrir<FrmBuscaModelo>(busca => escolhe(busca, "requisicao_id", 101));
+                Clica(tela, "dbSearchActButton");
+                Assert.Equal("Obra Norte", Controle<TextBox>(tela, "txtObservacao").Text);
+            }
+        }
+
+        [Fact]
+        public void New_material_after_a_linked_one_with_an_image_takes_a_code_and_no_image()
+        {
+            modelo.ExecuteNonQuery("UPDATE MATERIAIS SET imagem = decode('89504e470d0a1a0a0000000d49484452000000010000000108000000003a7e9b550000000a49444154789c636000000002000148afa4710000000049454e44ae426082', 'hex') WHERE material_id = 1");
+            using (var tela = new FrmMateriais())
+            {
+                tela.Show();
+                Assert.False(Controle<TextBox>(tela, "txtcodigo").Enabled);
+                Clica(tela, "dbNavAdd");
+                Assert.True(Controle<TextBox>(tela, "txtcodigo").Enabled);
+                Controle<TextBox>(tela, "txtcodigo").Text = "CAB-60";
+                Controle<TextBox>(tela, "txtdescricao").Text = "Cabo 6 mm";
+                Clica(tela, "dbCtlSave");
+                Assert.True(Controle<TextBox>(tela, "txtcodigo").Enabled);
+            }
+            Assert.Equal(1, modelo.getResultEscalar("select count(*) from MATERIAIS where codigo = 'CAB-60' and imagem is null"));
+        }
+
         private static System.Collections.Generic.IEnumerable<T> Todos<T>(Control tela) where T : Control
         {
             return tela.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos<Control>(c))).OfType<T>();
@@ -141,6 +185,7 @@ namespace SuiteTests
                 {
                     DataGridView materiais = Todos<DataGridView>(itens).Single();
                     materiais.CurrentCell = materiais.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["material_id"].Value == 2).Cells["Material"];
+                    Assert.Equal(1, Todos<NumericUpDown>(itens).Single().Minimum);
                     Todos<NumericUpDown>(itens).Single().Value = 3;
                     Todos<Button>(itens).Single(b => b.Text == "Adicionar").PerformClick();
                 });
@@ -153,14 +198,53 @@ namespace SuiteTests
         }
 
         [Fact]
-        public void Item_of_a_saved_requisition_opens_on_that_item()
+        public void Saved_requisition_keeps_an_edited_note()
         {
-            using (var tela = new GalvoLio.Cadastros.Requisições.FrmRequisicaoDetalhe { _idAtual = 2, _idRequisicao = 1, _statusAtual = "A", _statusAtualRequisicao = "A" })
+            using (var tela = new FrmRequisicoes { _idAtual = 1 })
+            {
+                tela.Show();
+                Controle<TextBox>(tela, "txtObservacao").Text = "Obra Centro, bloco B";
+                Responde("No");
+                Clica(tela, "dbCtlSave");
+            }
+            Assert.Equal("Obra Centro, bloco B", modelo.getResultEscalarString("select observacao from REQUISICAO where requisicao_id = 1"));
+        }
+
+        [Fact]
+        public void Item_of_a_saved_requisition_opens_on_that_item_and_its_material()
+        {
+            // Item 3 holds material 2 (group Hidráulica); material 3, of the item's number, is in Elétrica.
+            modelo.ExecuteNonQuery("INSERT INTO DETALHE_REQUISICAO (detalhe_id, requisicao_id, material_id, quantidade, status, dt_inclusao) VALUES (3, 1, 2, 6, 1, '2026-03-02')");
+            using (var tela = new GalvoLio.Cadastros.Requisições.FrmRequisicaoDetalhe { _idAtual = 3, _idRequisicao = 1, _statusAtual = "A", _statusAtualRequisicao = "A" })
             {
                 tela.Show();
                 Assert.Equal(2, Controle<ComboBox>(tela, "cmbMaterial").SelectedValue);
-                Assert.Equal(4, Controle<NumericUpDown>(tela, "NumQtd").Value);
+                Assert.Equal(6, Controle<NumericUpDown>(tela, "NumQtd").Value);
             }
+        }
+
+        [Fact]
+        public void Delivering_items_moves_the_requisition_to_partly_served_then_concluded()
+        {
+            Action<int, decimal> entrega = (detalhe, quantidade) =>
+            {
+                using (var tela = new FrmAtendimentoRequisicoes())
+                {
+                    tela.Show();
+                    DataGridView grade = Todos<DataGridView>(tela).Single();
+                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["detalhe_id"].Value) == detalhe).Cells["Material"];
+                    QuandoAbrir<GalvoLio.Cadastros.Requisições.FrmAtendimentoDetalhe>(atendimento =>
+                    {
+                        Controle<NumericUpDown>(atendimento, "NumeQtdHistorico").Value = quantidade;
+                        Controle<Button>(atendimento, "btnSalvar").PerformClick();
+                    });
+                    typeof(FrmAtendimentoRequisicoes).GetMethod("Atende", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tela, null);
+                }
+            };
+            entrega(2, 4);
+            Assert.Equal("2 False", modelo.getResult("select status, finalizado from REQUISICAO where requisicao_id = 1").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Single());
+            entrega(1, 50);
+            Assert.Equal("4 True", modelo.getResult("select status, finalizado from REQUISICAO where requisicao_id = 1").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Single());
         }
 
         [Fact]
@@ -192,8 +276,9 @@ namespace SuiteTests
         }
 
         [Fact]
-        public void Bordero_of_a_payment_release_is_written_with_its_items_and_one_receivable()
+        public void Bordero_of_a_payment_release_is_written_once_with_its_items_and_one_receivable()
         {
+            Banco.Executa("INSERT INTO DR_FORNECEDORES (SEQUENCIA, NOME, CCPADRAO) VALUES (21, 'Casa dos Cabos', 5)");
             Banco.Executa("INSERT INTO DR_PAGAMENTOSLIBERACAO VALUES (501, 11, 31, 21, 'Material', 'NF-1234', '2026-03-02')");
             Banco.Executa("INSERT INTO DR_PAGAMENTOSLIBERACAODET VALUES (1, 501, 'Cabo 2,5 mm', 100, 2.5, 250)");
             Banco.Executa("INSERT INTO DR_PAGAMENTOSLIBERACAODET VALUES (2, 501, 'Tubo PVC 20 mm', 10, 12, 120)");
@@ -205,11 +290,14 @@ namespace SuiteTests
                 parcela.PerformClick();
             });
             new GerarBordero().GerarBorderoPorProjeto();
+            QuandoAbrir<GerarBordero>(tela => Assert.Contains("Borderô Nº", Todos<Label>(tela).First().Text));
+            new GerarBordero().GerarBorderoPorProjeto();
 
             Assert.Equal("NF-1234", modelo.getResultEscalarString("select nota from BORDERO where fornecedor_id = 21 and projeto_id = 501"));
+            Assert.Equal(1, modelo.getResultEscalar("select count(*) from BORDERO"));
             Assert.Equal(370.0, modelo.getResultEscalarFloat("select sum(valor_total) from ITEM_BORDERO"));
             Assert.Equal(1, modelo.getResultEscalar("select count(*) from PARCELAMENTO_NAVISGE"));
-            Assert.Equal("370 11 NF-1234", Banco.Executa("SELECT CAST(VALOR AS INTEGER) || ' ' || CLIENTE || ' ' || NUMERODOC FROM DR_AGENDAFINANC"));
+            Assert.Equal("370 11 NF-1234 5", Banco.Executa("SELECT CAST(VALOR AS INTEGER) || ' ' || CLIENTE || ' ' || NUMERODOC || ' ' || CENTROCUSTO FROM DR_AGENDAFINANC"));
         }
 
         [Fact]

@@ -49,7 +49,7 @@ namespace SuiteTests
         }
 
         [Fact]
-        public void Materials_keep_their_values_and_inactive_ones_stay_out_of_requisitions()
+        public void Materials_keep_their_values_without_an_image_and_inactive_ones_stay_out_of_requisitions()
         {
             var bll = new MateriaisBLL();
             int grupo = Grupo("G1", "Elétrica");
@@ -58,7 +58,7 @@ namespace SuiteTests
 
             MATERIAIS cabo = bll.CarregaMateriais(TipoBusca.PRIMEIRO, 0);
             Assert.Equal(new object[] { "CAB-25", 10.5m, 200m, true }, new object[] { cabo.codigo, cabo.minimo, cabo.maximo, cabo.ativo });
-            Assert.Equal(new byte[] { 1, 2, 3 }, cabo.imagem);
+            Assert.Null(cabo.imagem);
             Assert.Equal("CAB-40", bll.CarregaMateriais(TipoBusca.PROXIMO, cabo.material_id).codigo);
 
             Assert.Equal(2, bll.BuscaMateriais("cabo").Rows.Count);

@@ -15,7 +15,7 @@ namespace SeltaVo.Relatorio
 
         public rptModel()
         {
-            lblEmpresa.DataBindings.Add(new XRBinding("Text", null, "Nome"));
+            lblEmpresa.DataBindings.Add(new XRBinding("Text", null, "RazaoSocial"));
             Bands.Add(new DetailBand { Controls = { lblEmpresa, lblTitulo, winControlContainer1 } });
         }
     }

@@ -12,8 +12,9 @@ namespace GalvoLio.Cadastros.Bordero
     /// <summary>
     /// Borderô of a LorravexGE payment release (dr_pagamentosliberacao, id in Uteis.gIdPedido):
     /// GerarBorderoPorProjeto writes the borderô (its invoice, supplier and date) and its items,
-    /// then shows them; "Gerar Parcela" writes the receivable of the release's client in the
-    /// LorravexGE financial schedule, once per borderô, and links it to the borderô.
+    /// or finds the one already written (same invoice and supplier), then shows them; "Gerar
+    /// Parcela" writes the receivable of the release's client, in the supplier's default cost
+    /// centre, in the LorravexGE financial schedule, once per borderô, and links it to the borderô.
     /// </summary>
     public class GerarBordero : Form
     {
@@ -48,15 +49,20 @@ namespace GalvoLio.Cadastros.Bordero
                 dt_vencimento = liberacao["dataemissao"] == DBNull.Value ? DateTime.Today : Convert.ToDateTime(liberacao["dataemissao"]),
                 fornecedor_id = liberacao["fornecedor"] == DBNull.Value ? (int?)null : Convert.ToInt32(liberacao["fornecedor"]), projeto_id = idLiberacao
             };
-            _idBordero = _ClientesBLL.InserirBordero(bordero);
+            DataRow existente = _ClientesBLL.CarregaListaBordero().Rows.Cast<DataRow>()
+                .FirstOrDefault(b => b["Nota"].ToString() == bordero.nota && b["fornecedor_id"].ToString() == Convert.ToString(bordero.fornecedor_id));
+            _idBordero = existente != null ? Convert.ToInt32(existente["id"]) : _ClientesBLL.InserirBordero(bordero);
             if (_idBordero == 0) return;
-            foreach (DataRow item in itens.Rows)
+            if (existente == null)
             {
-                _ClientesBLL.InserirItemBordero(new ITEM_BORDERO
+                foreach (DataRow item in itens.Rows)
                 {
-                    bordero_id = _idBordero, produto = item["Produto"].ToString(), quantidade = Convert.ToDouble(item["qtd"]),
-                    valor_unit = Convert.ToDecimal(item["unitario"]), valor_total = Convert.ToDecimal(item["total"])
-                });
+                    _ClientesBLL.InserirItemBordero(new ITEM_BORDERO
+                    {
+                        bordero_id = _idBordero, produto = item["Produto"].ToString(), quantidade = Convert.ToDouble(item["qtd"]),
+                        valor_unit = Convert.ToDecimal(item["unitario"]), valor_total = Convert.ToDecimal(item["total"])
+                    });
+                }
             }
             lblBordero.Text = "Borderô Nº " + _idBordero + " - Nota " + bordero.nota;
             grdItens.DataSource = _ClientesBLL.CarregaItensBordero(_idBordero);
@@ -70,12 +76,14 @@ namespace GalvoLio.Cadastros.Bordero
             DataRow bordero = _ClientesBLL.CarregaBordero(_idBordero).Rows[0];
             int cliente = _ClientesBLL.BuscaClienteProjetoLorravex(Uteis.Uteis.gIdPedido);
             decimal valor = _ClientesBLL.CarregaItensBordero(_idBordero).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["TOTAL"]));
+            DataTable ccPadrao = new FornecedorBLL().BuscaClassificacaoPadraoFornecedor(bordero["fornecedor_id"] == DBNull.Value ? 0 : Convert.ToInt32(bordero["fornecedor_id"]));
             var conta = new AgendaFinanc
             {
                 NUMERODOC = bordero["nota"].ToString(), DATAVENCTO = Convert.ToDateTime(bordero["dt_vencimento"]), PARCELA = "1",
                 PESSOA = cliente, CLIENTE = cliente, PROJETO = Uteis.Uteis.gIdPedido, VALOR = valor, VALORBRUTO = valor, BAIXADO = "N", EXCLUIDO = "N",
                 RECDESP = "R", EMPRESA = "01", DATAEMISSAO = DateTime.Now, USRAGENDAMENTO = Uteis.Uteis.gNomeUsuario,
-                OBSERVACOES = "Borderô Nº " + _idBordero, TABELAORIGEM = "BORDERO", SEQNAORIGEM = _idBordero
+                OBSERVACOES = "Borderô Nº " + _idBordero, TABELAORIGEM = "BORDERO", SEQNAORIGEM = _idBordero,
+                CENTROCUSTO = ccPadrao.Rows.Count == 0 || ccPadrao.Rows[0]["CCPADRAO"] == DBNull.Value ? 0 : Convert.ToInt32(ccPadrao.Rows[0]["CCPADRAO"])
             };
             int parcela = _ClientesBLL.InserirContaReceberLorravexGE(conta);
             if (parcela != 0 && _ClientesBLL.InserirVinculoParcelamentoLorravexGE(new PARCELAMENTO_NAVISGE { bordero_id = _idBordero, parcela_id = parcela }))

@@ -196,9 +196,22 @@ namespace GalvoLio.Cadastros.Requisições
                     this.cmbStatus.SelectedValue = 2;
                     this._DetalheBLL.UpdateStatusDetalheRequisicao(2, this._idAtual);
                 }
+                this.AtualizaStatusRequisicao();
 
                 this.CarregaGridHistorico();
                                   }
+        }
+
+        /// <summary>
+        /// The requisition takes the status its items give: concluded and finalizado when every
+        /// item is served, partly served otherwise.
+        /// </summary>
+        private void AtualizaStatusRequisicao()
+        {
+            RequisicaoBLL _RequisicaoBLL = new RequisicaoBLL();
+            System.Data.DataRow itens = _RequisicaoBLL.VerificaStatusDetalhesREquisicoes(this._idRequisicao).Rows[0];
+            bool concluida = Convert.ToInt32(itens["Inicial"]) + Convert.ToInt32(itens["Parcialmente atendido"]) + Convert.ToInt32(itens["Cotação"]) == 0;
+            _RequisicaoBLL.UpdateStatusRequisicao((int)(concluida ? StatusRequisicoes.Concluido : StatusRequisicoes.ParcialmenteAtendido), this._idRequisicao, concluida);
         }
 
         private void bNovoEnd_Click(object sender, EventArgs e)
@@ -228,6 +241,7 @@ namespace GalvoLio.Cadastros.Requisições
                         this.cmbStatus.SelectedValue = 2;
                         this._DetalheBLL.UpdateStatusDetalheRequisicao(2, this._idAtual);
                     }
+                    this.AtualizaStatusRequisicao();
 
                     this.CarregaGridHistorico();
                 

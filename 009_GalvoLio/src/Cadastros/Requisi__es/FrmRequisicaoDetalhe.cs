@@ -374,7 +374,7 @@ namespace GalvoLio.Cadastros.Requisições
                 {
                     // The group is selected before loading so that cmbMaterial is filtered to that
                     // group. Otherwise AliemtaCampos could not select the record's material.
-                    cmbGrupo.SelectedValue = _DetalheBLL.BuscaGrupoMaterial(_idAtual);
+                    cmbGrupo.SelectedValue = _DetalheBLL.BuscaGrupoMaterial(_DetalheBLL.CarregaDetalhesRequisicao(TipoBusca.Atual, _idAtual).material_id);
                 }
                 BuscaRegistro(_idAtual);
             }

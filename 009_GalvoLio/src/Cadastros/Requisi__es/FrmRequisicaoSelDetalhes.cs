@@ -24,7 +24,7 @@ namespace GalvoLio.Cadastros.Requisições
         private readonly DetalheRequisicaoBLL _DetalheBLL = new DetalheRequisicaoBLL();
         private readonly TextBox txtBusca = new TextBox { Location = new Point(12, 12), Width = 420 };
         private readonly DataGridView grdMateriais = Tela.Grade(new Point(12, 42), new Size(600, 300));
-        private readonly NumericUpDown NumQtd = new NumericUpDown { Location = new Point(90, 352), Width = 90, DecimalPlaces = 2, Minimum = 0.01m, Maximum = 99999, Value = 1 };
+        private readonly NumericUpDown NumQtd = new NumericUpDown { Location = new Point(90, 352), Width = 90, DecimalPlaces = 2, Minimum = 1, Maximum = 99999, Value = 1 };
         private readonly Label lblAdicionados = new Label { Location = new Point(330, 356), AutoSize = true };
 
         public FrmRequisicaoSelDetalhes()
