@@ -263,10 +263,10 @@ namespace TalvoNix
 
                     // A null list is treated like an empty one. Splitting yields one element per
                     // comma-separated item; for example, '3, 7' gives '3' and ' 7'.
-                    string[] valores = (sequencias ?? string.Empty).Split(',');
+                    string[] valores = (sequencias ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     // One placeholder name is made per item (@seq0, @seq1 and so on), so the
-                    // parameter count always matches the items. Because Split always returns at
-                    // least one element, the NOT IN list is never empty.
+                    // parameter count always matches the items. Empty items are dropped, and
+                    // when no item is left the NOT IN clause is left out.
                     string[] nomes = new string[valores.Length];
                     for (int i = 0; i < valores.Length; i++)
                         nomes[i] = "@seq" + i;
@@ -295,7 +295,7 @@ namespace TalvoNix
                                                                     "e.revisao " +
                                                         "from uploa_envios e " +
                                                         "inner join uploa_status s on s.SEQUENCIA = e.seqstatus " +
-                                                        "where s.FLAG = 'PEN' and s.SEQUENCIA NOT IN(" + string.Join(", ", nomes) + ")", con);
+                                                        "where s.FLAG = 'PEN'" + (nomes.Length > 0 ? " and s.SEQUENCIA NOT IN(" + string.Join(", ", nomes) + ")" : string.Empty), con);
 
                     // Values are trimmed and bound as VarChar in the same index order as the
                     // names, so ' 7' is bound to @seq1 as '7'.
