@@ -57,7 +57,7 @@ namespace TalvoNix
         public static SqlParameter Parameter(object obj, string campo)
         {
             // The value is set first, and the branches then fix SqlDbType from its runtime type: 5
-            // gives Int and a double such as 2.5 gives Decimal. Other types, and null, get no
+            // gives Int and a double such as 2.5 gives Float. Other types, and null, get no
             // explicit SqlDbType.
             SqlParameter p = new SqlParameter { ParameterName = campo, Value = obj };
             if (obj is int)
@@ -69,7 +69,7 @@ namespace TalvoNix
             else if (obj is decimal)
                 p.SqlDbType = SqlDbType.Decimal;
             else if (obj is double)
-                p.SqlDbType = SqlDbType.Decimal;
+                p.SqlDbType = SqlDbType.Float;
             else if (obj is float)
                 p.SqlDbType = SqlDbType.Float;
             else if (obj is bool)
