@@ -223,10 +223,10 @@ namespace GalvoLio.BussinessLogicalLayer
             }
             else if (UsarMax)//Retorna os produtos com o maximo status
             {
-                // Keeps rows whose total is at most maximo and at most maximo plus Max percent of
-                // it; with maximo 50 and Max 10, that is 50 and 55.
+                // Keeps rows whose total is at least maximo and at most maximo plus Max percent of
+                // it; with maximo 50 and Max 10, totals from 50 to 55 pass.
                 var varGrupo = from Estoque in dtResult.AsEnumerable()
-                               where Convert.ToDecimal(Estoque["Total em Estoque"]) <= Convert.ToDecimal(Estoque["maximo"]) && Convert.ToDecimal(Estoque["Total em Estoque"]) <= ((Max * Convert.ToDecimal(Estoque["maximo"])) / 100) + Convert.ToDecimal(Estoque["maximo"])
+                               where Convert.ToDecimal(Estoque["Total em Estoque"]) >= Convert.ToDecimal(Estoque["maximo"]) && Convert.ToDecimal(Estoque["Total em Estoque"]) <= ((Max * Convert.ToDecimal(Estoque["maximo"])) / 100) + Convert.ToDecimal(Estoque["maximo"])
                                orderby Estoque.Field<string>("Grupo"), Estoque.Field<string>("Material")
                                select new
                                {
