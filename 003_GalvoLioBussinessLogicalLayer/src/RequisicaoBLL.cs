@@ -79,9 +79,9 @@ namespace GalvoLio.BussinessLogicalLayer
                 // DBNull usuario_id.
                 var usuarios = from Usuarios e in li_Usuarios where e.SEQUENCIA == Convert.ToInt32(dtUsuarios.Rows[i]["usuario_id"]) select e;
 
-                // Last throws InvalidOperationException when no user matches; the null check only
-                // handles a matched user whose name is null.
-                if (usuarios.Last().Usuario != null)
+                // A row with no matching user, or a matched user whose name is null, gets only the
+                // number.
+                if (usuarios.Any() && usuarios.Last().Usuario != null)
                 {
                     Usuarios usuario = usuarios.Last();
                     dtUsuarios.Rows[i]["Usuário"] = usuario.Usuario;
