@@ -92,7 +92,7 @@ namespace Entities
 		/// Decimal(15,2) holds at most 13 digits before the point and 2 after, so the largest value
 		/// is 9999999999999.99.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_quantidade", DbType="Decimal(15,2) NOT NULL", IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_quantidade", DbType="Decimal(15,2) NOT NULL")]
 		public decimal quantidade
 		{
 			get
