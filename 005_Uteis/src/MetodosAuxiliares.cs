@@ -131,20 +131,21 @@ namespace Uteis
 
         public static string GetIp()
         {
-            ManagementObjectSearcher objMOS =
+            using (ManagementObjectSearcher objMOS =
                new ManagementObjectSearcher("SELECT * FROM " +
                " Win32_NetworkAdapterConfiguration" +
-               " WHERE IPEnabled = 'TRUE'");
+               " WHERE IPEnabled = 'TRUE'"))
 
             //get collection of WMI objects 
-            ManagementObjectCollection objMOC = objMOS.Get();
-
-            //enumerate the collection. 
-
-            foreach (string[] IPaddresses in from ManagementObject objMO in objMOC select (string[])objMO["IPAddress"])
+            using (ManagementObjectCollection objMOC = objMOS.Get())
             {
-                // Retorna somente o primeiro Ip, correspondente ao adaptador ativo
-                return IPaddresses[0];
+                //enumerate the collection. 
+
+                foreach (string[] IPaddresses in from ManagementObject objMO in objMOC select (string[])objMO["IPAddress"])
+                {
+                    // Retorna somente o primeiro Ip, correspondente ao adaptador ativo
+                    return IPaddresses[0];
+                }
             }
 
             // Reached only when WMI reports no adapter with IP enabled.
