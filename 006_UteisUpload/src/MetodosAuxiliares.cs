@@ -176,13 +176,16 @@ namespace UteisUpload
 
         public static string GetIp()
         {
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration WHERE IPEnabled = 'TRUE'");
-            ManagementObjectCollection collection = searcher.Get();
-            // Returns the first address of the first IP-enabled adapter in WMI order, or an empty
-            // string when there is none.
-            foreach (string[] addresses in collection.Cast<ManagementObject>().Select(o => (string[])o["IPAddress"]))
-                return addresses[0];
-            return string.Empty;
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration WHERE IPEnabled = 'TRUE'"))
+            using (ManagementObjectCollection collection = searcher.Get())
+            {
+                // Returns the first address of the first IP-enabled adapter in WMI order, or an empty
+                // string when there is none.
+                foreach (ManagementObject o in collection)
+                    using (o)
+                        return ((string[])o["IPAddress"])[0];
+                return string.Empty;
+            }
         }
 
         public static bool CopiarArquivo(string localArquivo, string localDestino)
