@@ -66,9 +66,8 @@ namespace GalvoLio.Uteis
                 string[] unico = itens[0].Split(new char[] { '=' });
                 if (baseAclList.ContainsKey(unico[0]))
                 {
-                    // A pair with no '=' has a single part, so reading the second part throws
-                    // IndexOutOfRangeException.
-                    baseAclList[unico[0]] = GetNiveisFromString(unico[1]);
+                    // A code with no '=' gets no rights.
+                    baseAclList[unico[0]] = GetNiveisFromString(unico.Length > 1 ? unico[1] : string.Empty);
                 }
                 else
                 {
@@ -81,6 +80,10 @@ namespace GalvoLio.Uteis
                 {
                     string item = itens[i];
                     partes = item.Split(new char[] { '=' });
+                    if (partes.Length < 2)
+                    {
+                        continue;
+                    }
                     // Unlike the single-pair branch, unknown codes are added instead of rejected.
                     // For example, "CD_MATERIAIS=RU,CD_BORDERO=R" sets view and edit, then view
                     // only. Spaces are not trimmed, so " CD_BORDERO" becomes a new key.
