@@ -1115,7 +1115,7 @@ namespace GalvoLio.Uteis
                     case PreviewStringId.TB_TTip_Parameters:
                         return "Parâmetros";
                     case PreviewStringId.Msg_XlsxMoreThanMaxColumns:
-                        return "O arquivo XLSX criado é muito grande para o formato XLSX, porque contêm mais que 16.384 colunas.Por favor reduza a quantidade linhas em seu relatório e exporte o relatório para XLSX novamente.";
+                        return "O arquivo XLSX criado é muito grande para o formato XLSX, porque contêm mais que 16.384 colunas.Por favor reduza a quantidade colunas em seu relatório e exporte o relatório para XLSX novamente.";
                     case PreviewStringId.Msg_InvalidBarcodeData:
                         return "Dados binários não podem ser maior que 1033 bytes.";
                     // The parameter-request panel texts: its caption and its reset and submit
@@ -1448,8 +1448,8 @@ namespace GalvoLio.Uteis
         /// <summary>
         /// Pads on the left to qtdTotalCaracteres: CompletaString("42", '0', 5) gives "00042", and
         /// a string already of that length comes back unchanged. A longer string is cut with
-        /// Substring(1, n), which skips the first character and keeps the next n, so "ABCDEF" with
-        /// n = 4 gives "BCDE", not the last four. A negative n throws ArgumentOutOfRangeException,
+        /// Substring(0, n), which keeps the first n characters, so "ABCDEF" with
+        /// n = 4 gives "ABCD". A negative n throws ArgumentOutOfRangeException,
         /// and a null string throws NullReferenceException.
         /// </summary>
         public string CompletaString(string stringInicial, char caracterPreencher, int qtdTotalCaracteres)
@@ -1457,7 +1457,7 @@ namespace GalvoLio.Uteis
             // Verifica o tamanho da string
             if (stringInicial.Length > qtdTotalCaracteres)
                 // Corta a string pelo tamanho das posições restantes
-                return stringInicial.Substring(1, qtdTotalCaracteres);
+                return stringInicial.Substring(0, qtdTotalCaracteres);
             else
                 // Acrescenta os zeros. Realiza um PadLeft pelo tamanho total 
                 // de posições da string
