@@ -99,6 +99,7 @@ namespace DaldeLix
             overlappedGanttSeriesView4.Color = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
             overlappedGanttSeriesView4.FillStyle.FillMode = DevExpress.XtraCharts.FillMode.Solid;
             series4.View = overlappedGanttSeriesView4;
+            series4.Label = rangeBarSeriesLabel2;
             
             rangeBarSeriesLabel3.Visible = false;
             series6.LegendText = "Realizado";
@@ -108,6 +109,7 @@ namespace DaldeLix
             overlappedGanttSeriesView6.Color = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
             overlappedGanttSeriesView6.FillStyle.FillMode = DevExpress.XtraCharts.FillMode.Solid;
             series6.View = overlappedGanttSeriesView6;
+            series6.Label = rangeBarSeriesLabel3;
 
             // Series order matters: Realizado comes after Planejado, so it is the bar drawn on
             // top.
