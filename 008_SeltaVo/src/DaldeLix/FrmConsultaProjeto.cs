@@ -174,7 +174,7 @@ namespace DaldeLix
 				{
 					rptConsultaProjeto.chartControl1.Series[0].Points.Add(value);
 					rptConsultaProjeto.chartControl1.Series[1].Points.Add(value2);
-					if (rptConsultaProjeto.chartControl1.Size.Width < num)
+					if (rptConsultaProjeto.chartControl1.Size.Height < num)
 					{
 						rptConsultaProjeto.chartControl1.Size = new Size(950, num);
 					}
@@ -183,7 +183,7 @@ namespace DaldeLix
 				{
 					rptConsultaProjetoMes.chartControl2.Series[0].Points.Add(value);
 					rptConsultaProjetoMes.chartControl2.Series[1].Points.Add(value2);
-					if (rptConsultaProjetoMes.chartControl2.Size.Width < num)
+					if (rptConsultaProjetoMes.chartControl2.Size.Height < num)
 					{
 						rptConsultaProjetoMes.chartControl2.Size = new Size(950, num);
 					}
@@ -192,7 +192,7 @@ namespace DaldeLix
 				{
 					rptConsultaProjetoTrimestral.chartControl3.Series[0].Points.Add(value);
 					rptConsultaProjetoTrimestral.chartControl3.Series[1].Points.Add(value2);
-					if (rptConsultaProjetoTrimestral.chartControl3.Size.Width < num)
+					if (rptConsultaProjetoTrimestral.chartControl3.Size.Height < num)
 					{
 						rptConsultaProjetoTrimestral.chartControl3.Size = new Size(950, num);
 					}
