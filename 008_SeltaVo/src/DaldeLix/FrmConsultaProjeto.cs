@@ -386,6 +386,7 @@ namespace DaldeLix
 			}
 			catch (Exception ex)
 			{
+				this.Cursor = Cursors.Default;
 				Uteis.CloseWaitScreen();
 				MessageBox.Show("Erro ao acessar o FireBird " + ex.Message + ",  ConnectionString: " + Uteis.ConnectionString, "Erro");
 				throw;

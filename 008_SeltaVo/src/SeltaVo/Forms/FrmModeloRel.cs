@@ -224,6 +224,7 @@ namespace SeltaVo.Forms
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 DaldeLix.Uteis.CloseWaitScreen();
                 MessageBox.Show("Ocorreu o seguinte erro: " + ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -257,6 +258,7 @@ namespace SeltaVo.Forms
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 DaldeLix.Uteis.CloseWaitScreen();
                 MessageBox.Show("Ocorreu o seguinte erro: " + ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // The exception is rethrown after the message, so it leaves the click handler.
@@ -273,6 +275,7 @@ namespace SeltaVo.Forms
             // grid.
             f.gridView = gridViewModel;
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void gridViewModel_ShowCustomizationForm(object sender, EventArgs e)
