@@ -250,6 +250,7 @@ namespace SeltaVo.Forms
             }
             catch (Exception Ex)
             {
+                this.Cursor = Cursors.Default;
                 Uteis.CloseWaitScreen();
                 MessageBox.Show("Ocorreu o seguinte erro: " + Ex.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The exception is rethrown after the message, so it still reaches the form's Load
@@ -280,6 +281,7 @@ namespace SeltaVo.Forms
             }
             catch (Exception Ex)
             {
+                this.Cursor = Cursors.Default;
                 Uteis.CloseWaitScreen();
                 MessageBox.Show("Ocorreu o seguinte erro: " + Ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The exception is rethrown after the message box.
@@ -295,6 +297,7 @@ namespace SeltaVo.Forms
             fVisoes.seqRel = seqRel;
             fVisoes.gridView = gridViewModel;
             fVisoes.ShowDialog();
+            fVisoes.Dispose();
         }
 
         private void gridViewModel_ShowCustomizationForm(object sender, EventArgs e)
