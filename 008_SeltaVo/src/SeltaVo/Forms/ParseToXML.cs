@@ -49,10 +49,13 @@ namespace SeltaVo.Forms
                 {
                     obj = Convert.ToDateTime(attribute.Value);
                 }
+                else
+                {
+                    obj = default(DateTime);
+                }
             }
 
-            // A DateTime attribute with empty text leaves obj null, and Convert.ChangeType cannot
-            // turn null into a value type, so it throws here instead of returning a default.
+            // A DateTime attribute with empty text gives the default DateTime value.
             return (T)Convert.ChangeType(obj, typeof(T));
         }
 
@@ -95,6 +98,10 @@ namespace SeltaVo.Forms
                 // The rows are expected under elements named "linha".
                 DataTable temp = dt.Tables["linha"];
                 DataTable table = new DataTable();
+                if (temp == null)
+                {
+                    return table;
+                }
 
                 for (int ct = 0; ct < temp.Columns.Count; ct++)
                 {
@@ -137,14 +144,13 @@ namespace SeltaVo.Forms
                     DataRow linha = table.NewRow();
                     for (int c = 0; c < temp.Columns.Count; c++)
                     {
-                        // Values are copied by column position, not by name, so the typed table's
-                        // column order must line up with the source columns. Only the first
-                        // table.Columns.Count source columns are read. Empty text is skipped so
+                        // Values are copied by column name, so only source columns present in
+                        // the typed table are read. Empty text is skipped so
                         // the cell stays DBNull rather than being converted to decimal, int or
                         // DateTime.
-                        if (c < table.Columns.Count && temp.Rows[l][c].ToString() != String.Empty)
+                        if (table.Columns.Contains(temp.Columns[c].ColumnName) && temp.Rows[l][c].ToString() != String.Empty)
                         {
-                            linha[c] = temp.Rows[l][c];
+                            linha[temp.Columns[c].ColumnName] = temp.Rows[l][c];
                         }                       
                     }
                     table.Rows.Add(linha);
