@@ -324,8 +324,9 @@ namespace GalvoLio.Cadastros
             if (GalvoLio.Uteis.Uteis.Mensagem("Atenção!", "Deseja realmente excluir este registro?", '?').Equals(DialogResult.Yes))
             {
                 _GrupoMaterialBLL.DeleteGrupoMaterial(_idAtual);
+                _idAtual = 0;
                 LimpaTela();
-                // 0 is handled like "first", anchored on the deleted id still held in _idAtual.
+                // 0 is handled like "first", with no record held in _idAtual.
                 BuscaRegistro(0);
             }
         }
@@ -365,21 +366,22 @@ namespace GalvoLio.Cadastros
                 textoBusca = "";
             }
 
-            FrmBuscaModelo frmTabBus = new FrmBuscaModelo(_tabela, _camposBusca,
-                _camposBuscaDescricao,_camposBuscaAlinhamento,camposBuscaOrdenacao, _campoId, textoBusca, this);
-
-            //SE NÃO FOR TABELA DE BUSCA
-            frmTabBus._buscaModelo = false;
-            frmTabBus.NomeBusca = string.Empty;
-
-            //exibe a pesquisa modelo
-            frmTabBus.ShowDialog();
-
-            //se retornou algum registro procura o registro na tabela principal
-            if (frmTabBus._idAtual != 0)
+            using (FrmBuscaModelo frmTabBus = new FrmBuscaModelo(_tabela, _camposBusca,
+                _camposBuscaDescricao,_camposBuscaAlinhamento,camposBuscaOrdenacao, _campoId, textoBusca, this))
             {
-                _idAtual = frmTabBus._idAtual; //armazeva ID do registro
-                BuscaRegistro(frmTabBus._idAtual);
+                //SE NÃO FOR TABELA DE BUSCA
+                frmTabBus._buscaModelo = false;
+                frmTabBus.NomeBusca = string.Empty;
+
+                //exibe a pesquisa modelo
+                frmTabBus.ShowDialog();
+
+                //se retornou algum registro procura o registro na tabela principal
+                if (frmTabBus._idAtual != 0)
+                {
+                    _idAtual = frmTabBus._idAtual; //armazeva ID do registro
+                    BuscaRegistro(frmTabBus._idAtual);
+                }
             }
         }
 

@@ -551,6 +551,7 @@ namespace GalvoLio.Cadastros
                 _idAtual = frmBuscaModelo._idAtual;
                 BuscaRegistro(frmBuscaModelo._idAtual);
             }
+            frmBuscaModelo.Dispose();
         }
 
         /// <summary>

@@ -575,6 +575,7 @@ namespace GalvoLio.Cadastros
                 _idAtual = _f._idAtual;
                 BuscaRegistro(_f._idAtual);
             }
+            _f.Dispose();
         }
 
         private void dbCtlSave_Click(object sender, EventArgs e)
