@@ -94,6 +94,7 @@ namespace GalvoLio.Cadastros
         private void LimpaTela()
         {
             LimpaTela(this);
+            txtcodigo.Enabled = true;
         }
         /// <summary>
         /// Método de limpa os dados da tela
@@ -246,7 +247,7 @@ namespace GalvoLio.Cadastros
                 }
                 else if (ctl is RadioButton)
                 {
-                    ((CheckBox)ctl).CheckStateChanged += eh;
+                    ((RadioButton)ctl).CheckedChanged += eh;
                 }
                 else if (ctl is DateTimePicker)
                 {
@@ -478,7 +479,6 @@ namespace GalvoLio.Cadastros
         {
             MudaStatus("I");
             LimpaTela();
-            txtcodigo.Enabled = true;
             txtcodigo.Focus();
             // Unit defaults to "UN" after the fields are cleared.
             txtUnidade.Text = "UN";
@@ -493,6 +493,7 @@ namespace GalvoLio.Cadastros
             if (Uteis.Uteis.Mensagem("Atenção!", "Deseja realmente excluir este registro?", '?').Equals(DialogResult.Yes))
             {
                 _MateriaisBLL.DeleteGrupoMaterial(this._idAtual);
+                this._idAtual = 0;
                 LimpaTela();
                 BuscaRegistro(0);
             }
