@@ -251,7 +251,7 @@ namespace GalvoLio.Cadastros
                 }
                 else if ((ctl is RadioButton))
                 {
-                    ((CheckBox)ctl).CheckStateChanged += eventThing;
+                    ((RadioButton)ctl).CheckedChanged += eventThing;
                 }
                 else if ((ctl is DateTimePicker))
                 {

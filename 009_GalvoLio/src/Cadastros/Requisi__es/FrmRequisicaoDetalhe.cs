@@ -205,7 +205,7 @@ namespace GalvoLio.Cadastros.Requisições
                 }
                 else if (c is RadioButton)
                 {
-                    ((CheckBox)c).CheckStateChanged += eventHandler;
+                    ((RadioButton)c).CheckedChanged += eventHandler;
                 }
                 else if (c is DateTimePicker)
                 {
