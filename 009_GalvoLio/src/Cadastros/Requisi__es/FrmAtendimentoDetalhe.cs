@@ -109,7 +109,7 @@ namespace GalvoLio.Cadastros.Requisições
             decimal saldoEstoque = 0;
             saldoEstoque = this._MovimentacaoBLL.SomaTotalEstoquePorMaterial(Convert.ToInt32(this.cmbMaterial.SelectedValue), 1);
             decimal qtdInserida = 0;
-            qtdInserida = this.NumQtd.Value;
+            qtdInserida = this.NumeQtdHistorico.Value;
 
             // When the requested quantity equals the delivered total, the line is treated as
             // complete and no further delivery is accepted.
@@ -119,16 +119,16 @@ namespace GalvoLio.Cadastros.Requisições
                 return false;
             }
 
-            // This rejects a single delivery larger than the requested quantity. For example,
-            // requested 10 and delivery 12 is refused.
-            if (this.NumQtd.Value < this.NumeQtdHistorico.Value)
+            // This rejects a delivery that takes the delivered total past the requested quantity.
+            // For example, requested 10 with 6 delivered refuses a delivery of 5.
+            if (this.NumQtd.Value < this._DetalheBLL.VerificaHistoricoDetalhe(this._idAtual) + this.NumeQtdHistorico.Value)
             {
                 MessageBox.Show("A quantidade inserida ultrapassa o valor requisitado para este item.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
 
-            // qtdInserida holds the requested quantity (NumQtd), not the amount in
-            // NumeQtdHistorico, so the whole requested amount is what is checked against stock.
+            // qtdInserida holds the amount being delivered (NumeQtdHistorico), so that amount is
+            // what is checked against stock.
             if (qtdInserida > saldoEstoque)
             {
                 MessageBox.Show("A quantidade solicitada ultrapassa o valor em estoque para este material.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -161,10 +161,10 @@ namespace GalvoLio.Cadastros.Requisições
                 _Movimentacao.material_id = Convert.ToInt32(this.cmbMaterial.SelectedValue);
                 _Movimentacao.requisicao_id = this._idRequisicao;
                 _Movimentacao.tipo_mov = 'S';
-                _Movimentacao.dt_solicitacao = DateTime.Now;
+                _Movimentacao.dt_solicitacao = this.dtSolicitada;
                 _Movimentacao.dt_movimentacao = DateTime.Now;
-                TimeSpan tempoMinutos = _Movimentacao.dt_solicitacao - _Movimentacao.dt_movimentacao;
-                _Movimentacao.tempo = tempoMinutos.Minutes;
+                TimeSpan tempoMinutos = _Movimentacao.dt_movimentacao - _Movimentacao.dt_solicitacao;
+                _Movimentacao.tempo = (int)tempoMinutos.TotalMinutes;
                 _Movimentacao.usuario_id = this._idUsuario;
                 _Movimentacao.status = 4;
                 _Movimentacao.estoque_id = 1;
@@ -228,7 +228,7 @@ namespace GalvoLio.Cadastros.Requisições
                 this.CarregaGridHistorico();
                 decimal qtdTotalItemHistorico = this._DetalheBLL.VerificaHistoricoDetalhe(this._idAtual);
 
-                if(qtdTotalItemHistorico + NumeQtdHistorico.Value <= this.NumQtd.Value)
+                if(qtdTotalItemHistorico <= this.NumQtd.Value)
                 {
                    
                     if (qtdTotalItemHistorico == NumQtd.Value)
