@@ -239,12 +239,16 @@ namespace GalvoLio.DataAccessLayer
             try
             {
                 conn.Open();
+                FbTransaction trans = conn.BeginTransaction(IsolationLevel.RepeatableRead);
+                cmd.Transaction = trans;
                 cmd.ExecuteNonQuery(); //Persiste os dados no banco de dados.
-                // MAX(SEQUENCIA) is read as a separate statement with no transaction, so a row
-                // inserted by another session in between would return that row's number instead.
-                cmd = new FbCommand("SELECT MAX(SEQUENCIA) FROM dr_agendafinanc", conn);
+                // MAX(SEQUENCIA) is read in the same snapshot transaction as the insert, so rows
+                // inserted by other sessions after it started are not seen.
+                cmd = new FbCommand("SELECT MAX(SEQUENCIA) FROM dr_agendafinanc", conn, trans);
                 // A null MAX, from an empty table, converts to 0 through Convert.ToInt32.
-                return Convert.ToInt32(cmd.ExecuteScalar());
+                int sequencia = Convert.ToInt32(cmd.ExecuteScalar());
+                trans.Commit();
+                return sequencia;
             }
             catch (Exception ex)
             {
