@@ -201,7 +201,7 @@ namespace GalvoLio.DataAccessLayer
                         // tipo_mov and both dates are read without a DBNull check, so a NULL in
                         // any of them throws, and the caller also sees the error. observacao is
                         // not loaded here.
-                        _Movimentacao.tipo_mov = (reader.GetChar(reader.GetOrdinal("tipo_mov")));
+                        _Movimentacao.tipo_mov = (reader.GetString(reader.GetOrdinal("tipo_mov"))[0]);
                         _Movimentacao.dt_solicitacao = (reader.GetDateTime(reader.GetOrdinal("dt_solicitacao")));
                         _Movimentacao.dt_movimentacao = (reader.GetDateTime(reader.GetOrdinal("dt_movimentacao")));
                         _Movimentacao.tempo = (reader.IsDBNull(reader.GetOrdinal("tempo")) ? 0 : reader.GetDecimal(reader.GetOrdinal("tempo")));                        
