@@ -130,7 +130,7 @@ namespace GalvoLio.DataAccessLayer
             SqlCommand sqlCom = new SqlCommand();
             /*Recebe como instrução a exclusão do codigo que veio por parametro no
              * usuario_id*/
-            sqlCom = new SqlCommand("Delete USUARIO where usuario_id = " + IdAtual, sqlCon);
+            sqlCom = new SqlCommand("Delete USUARIO_ES where usuario_id = " + IdAtual, sqlCon);
             // Error 547 (a constraint conflict) gets the dedicated message. Other SqlExceptions
             // show the raw error. Both return false.
             try
