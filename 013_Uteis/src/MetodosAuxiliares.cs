@@ -403,7 +403,7 @@ namespace Uteis
                 string Server = GetIniValue("Configuracao", "Server", iniFilePatch);
                 string DataBase = GetIniValue("Configuracao", "DataBase", iniFilePatch);
                 string Password = GetIniValue("Configuracao", "Password", iniFilePatch);
-                if ((Server != string.Empty) && (DataBase != string.Empty))
+                if (!string.IsNullOrEmpty(Server) && !string.IsNullOrEmpty(DataBase))
                 {
                     ConnectionStr = "Server=" + Server + "; DataBase=" + DataBase + ";UserId=SYSDBA; Password=" + Password;
                 }
