@@ -3,6 +3,7 @@ using MelvoLio.Entidades;
 using FirebirdSql.Data.FirebirdClient;
 
 using System;
+using System.Diagnostics;
 using System.Collections.Generic;
 
 namespace MelvoLio.DAL
@@ -41,8 +42,9 @@ namespace MelvoLio.DAL
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -82,10 +84,11 @@ namespace MelvoLio.DAL
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Null here means an error occurred, while an empty list means no operations were
                 // found.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }

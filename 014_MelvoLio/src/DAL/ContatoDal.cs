@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Text.RegularExpressions;
 using FirebirdSql.Data.FirebirdClient;
 using MelvoLio.NavisWCF;
@@ -8,7 +9,7 @@ namespace MelvoLio.DAL
     /// <summary>
     /// Reads contact data from the local Firebird database and maps it into transfer objects for
     /// the remote management system. Every query here filters on BUSCA = 'O', so only rows tagged
-    /// with that value are seen. Any failure is swallowed and reported as 0 or null, so callers
+    /// with that value are seen. Any failure is traced and reported as 0 or null, so callers
     /// cannot tell a database error from a missing row.
     /// </summary>
     public class ContatoDal
@@ -24,8 +25,8 @@ namespace MelvoLio.DAL
             // Variável que retorna o id da pessoa atrelada as entidades que tem sincronização.
             int idPessoa = 0;
 
-            // Any exception, including a null scalar from a missing row, ends in the catch below
-            // and yields 0. So 0 means both "not found" and "failed".
+            // Any exception ends in the catch below and yields 0, as a missing row does. So 0
+            // means both "not found" and "failed".
             try
             {
                 // Valida o nome da tabela antes de montar o script sql.
@@ -56,10 +57,9 @@ namespace MelvoLio.DAL
                         // This stays 0 when the text does not parse, so the else branch assigns 0.
                         int val = 0;
 
-                        // If no row matches, ExecuteScalar returns null and aux.ToString() throws,
-                        // which the catch turns into 0. A DBNull PESSOA gives an empty string,
-                        // fails the parse and also ends as 0.
-                        if (int.TryParse(aux.ToString(), out val))
+                        // If no row matches, aux is null and the result is 0. A DBNull PESSOA
+                        // gives an empty string, fails the parse and also ends as 0.
+                        if (aux != null && int.TryParse(aux.ToString(), out val))
                         {
                             // The value is only converted after the parse succeeds, so values
                             // outside the Int32 range or non-numeric text never reach Convert.
@@ -67,7 +67,7 @@ namespace MelvoLio.DAL
                         }
                         else
                         {
-                            // Reached only when the parse fails, so val is 0 here.
+                            // Reached on a null scalar or a failed parse, so val is 0 here.
                             idPessoa = val;
                         }
                     }
@@ -75,8 +75,9 @@ namespace MelvoLio.DAL
             }
             catch (Exception ex)
             {
-                // The exception is discarded. The caller sees the same 0 as for an unmatched
-                // sequence.
+                // The exception is traced but not rethrown. The caller sees the same 0 as for an
+                // unmatched sequence.
+                Trace.TraceError(ex.ToString());
                 return 0;
             }
 
@@ -155,8 +156,9 @@ namespace MelvoLio.DAL
             }
             catch (Exception ex)
             {
-                // The error is swallowed, so null means the read failed, not that the row is
-                // missing.
+                // The error is traced, not rethrown, so null means the read failed, not that the
+                // row is missing.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -244,6 +246,7 @@ namespace MelvoLio.DAL
             catch (Exception ex)
             {
                 // Any failure becomes null, the same as in the other methods of this class.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -306,7 +309,8 @@ namespace MelvoLio.DAL
             }
             catch (Exception ex)
             {
-                // Swallowed error, returned as null.
+                // The error is traced and returned as null.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -378,6 +382,7 @@ namespace MelvoLio.DAL
             catch (Exception ex)
             {
                 // Any failure gives null.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -436,7 +441,8 @@ namespace MelvoLio.DAL
             }
             catch (Exception ex)
             {
-                // Swallowed error, returned as null.
+                // The error is traced and returned as null.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -506,6 +512,7 @@ namespace MelvoLio.DAL
             catch (Exception ex)
             {
                 // Any failure gives null.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -563,7 +570,8 @@ namespace MelvoLio.DAL
             }
             catch (Exception ex)
             {
-                // Swallowed error, returned as null.
+                // The error is traced and returned as null.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -637,6 +645,7 @@ namespace MelvoLio.DAL
             catch (Exception ex)
             {
                 // Any failure gives null.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -694,7 +703,8 @@ namespace MelvoLio.DAL
             }
             catch (Exception ex)
             {
-                // Swallowed error, returned as null.
+                // The error is traced and returned as null.
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }

@@ -3,6 +3,7 @@ using FirebirdSql.Data.FirebirdClient;
 using MelvoLio.Entidades;
 
 using System;
+using System.Diagnostics;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -43,8 +44,9 @@ namespace MelvoLio.DAL
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }
@@ -84,8 +86,9 @@ namespace MelvoLio.DAL
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Trace.TraceError(ex.ToString());
                 return 0;
             }
         }
@@ -119,8 +122,9 @@ namespace MelvoLio.DAL
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Trace.TraceError(ex.ToString());
                 return null;
             }
         }

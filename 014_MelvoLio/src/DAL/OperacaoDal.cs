@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Collections.Generic;
 using System.Linq;
 using FirebirdSql.Data.FirebirdClient;
@@ -161,7 +162,7 @@ namespace MelvoLio.DAL
         }
 
         /// <summary>
-        /// Looks up a project with its client code; any error is swallowed and yields an empty
+        /// Looks up a project with its client code; any error is traced and yields an empty
         /// list, which also means no match.
         /// </summary>
         public List<Dr_Obra> BuscaProjeto(Int32? sequencia)
@@ -191,8 +192,9 @@ namespace MelvoLio.DAL
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Trace.TraceError(ex.ToString());
                 return new List<Dr_Obra>();
             }
         }
@@ -218,8 +220,9 @@ namespace MelvoLio.DAL
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Trace.TraceError(ex.ToString());
                 return 0;
             }
         }
@@ -254,8 +257,9 @@ namespace MelvoLio.DAL
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Trace.TraceError(ex.ToString());
                 return 0;
             }
         }
