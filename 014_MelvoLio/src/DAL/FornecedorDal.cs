@@ -22,7 +22,7 @@ namespace MelvoLio.DAL
             // Variável que retorna o id do fornecedor atrelado as entidades que tem sincronização.
             int idPessoa = 0;
 
-            // Any exception escapes to the caller, including the one from a null scalar.
+            // Any exception escapes to the caller.
             try
             {
                 // Valida o nome da tabela antes de montar o script sql.
@@ -51,10 +51,9 @@ namespace MelvoLio.DAL
                         // Stays 0 when the parse fails.
                         int val = 0;
 
-                        // If no row matches, aux is null and ToString throws a
-                        // NullReferenceException, which is rethrown rather than giving 0. A DBNull
+                        // If no row matches, aux is null and the result is 0. A DBNull
                         // PESSOA becomes an empty string and results in 0.
-                        if (int.TryParse(aux.ToString(), out val))
+                        if (aux != null && int.TryParse(aux.ToString(), out val))
                         {
                             // Converted only after a successful parse, so an out-of-range value
                             // cannot throw here.
@@ -62,7 +61,7 @@ namespace MelvoLio.DAL
                         }
                         else
                         {
-                            // Reached only on a failed parse, so this assigns 0.
+                            // Reached on a null scalar or a failed parse, so this assigns 0.
                             idPessoa = val;
                         }
                     }
