@@ -146,7 +146,7 @@ namespace MelvoLio.DAL
                         // The same user sequence is written both as the owner and as the executor
                         // of the appropriation.
                         cmd.Parameters.Add("@SEQUSUARIOEXECUTOU", FbDbType.Integer).Value = operacao.usuario_navis_seq;
-                        cmd.Parameters.Add("@MOTIVO", FbDbType.VarChar).Value = operacao.motivo;
+                        cmd.Parameters.Add("@MOTIVO", FbDbType.VarChar).Value = motivo;
 
                         con.Open();
 
