@@ -14,10 +14,11 @@ namespace MelvoLio
         {
             bool criadoNovo;
             // A named mutex created with initial ownership. criadoNovo tells whether another
-            // instance already created it, but it is never checked, so a second instance still
-            // runs.
+            // instance already created it; if so, this instance returns without running.
             using (var mutex = new Mutex(true, "MelvoLio", out criadoNovo))
             {
+                if (!criadoNovo)
+                    return;
                 // With no argument, or a non-integer one, the program returns without showing
                 // anything.
                 if (Parametros.Length > 0)
