@@ -35,7 +35,7 @@ namespace MelvoLio
             // server and database are null at that point.
             if (File.Exists(iniFile))
             {
-                if (server != String.Empty && database != String.Empty)
+                if (!String.IsNullOrEmpty(server) && !String.IsNullOrEmpty(database))
                     connString = "DataSource=" + server + "; DataBase=" + database + ";User=SYSDBA; Password=masterkey";
             }
             else
