@@ -143,6 +143,14 @@ namespace SuiteTests
             DataTable linhas = ParseToXML.RetornaLinhasRelatorioXML(arquivo, colunas);
             Assert.Equal(DBNull.Value, linhas.Rows[0]["B"]);
             Assert.Equal(5, linhas.Rows[1]["B"]);
+
+            // A column the configuration does not list comes first; a report with no rows has no "linha".
+            File.WriteAllText(arquivo, "<dados><linhas><linha><OBS>nota</OBS><A>z</A><B>7</B></linha></linhas></dados>");
+            GalvoLioTelasTests.RespondendoOk(() => linhas = ParseToXML.RetornaLinhasRelatorioXML(arquivo, colunas));
+            Assert.Equal(new object[] { "z", 7 }, linhas.Rows[0].ItemArray);
+            File.WriteAllText(arquivo, "<dados><linhas /></dados>");
+            GalvoLioTelasTests.RespondendoOk(() => linhas = ParseToXML.RetornaLinhasRelatorioXML(arquivo, colunas));
+            Assert.Equal(0, linhas.Rows.Count);
         }
 
         [Fact]

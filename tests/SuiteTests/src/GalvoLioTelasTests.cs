@@ -78,6 +78,29 @@ namespace SuiteTests
         }
 
         [Fact]
+        public void Materials_screen_offers_only_what_the_users_permission_list_grants()
+        {
+            // The list ends in a comma, as a list of several screens that was cut to one.
+            modelo.ExecuteNonQuery("INSERT INTO USUARIO_ES (usuario_id, permlist) VALUES (7, 'CD_MATERIAIS=RU,')");
+            GalvoLio.Uteis.Uteis.UsuarioSUPER = false;
+            GalvoLio.Uteis.Uteis._listaPermissoesUserGlobal = new GalvoLio.BussinessLogicalLayer.UsuariosBLL().PermissaoPorUsuarioGalvoLio(7);
+            try
+            {
+                using (var tela = new FrmMateriais())
+                {
+                    tela.Show();
+                    ToolStripItem[] botoes = tela.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).ToArray();
+                    Assert.Equal(new[] { false, false, true }, new[] { "dbNavAdd", "dbNavDelete", "dbCtlSave" }.Select(b => botoes.Single(i => i.Name == b).Available));
+                }
+            }
+            finally
+            {
+                GalvoLio.Uteis.Uteis._listaPermissoesUserGlobal.Clear();
+                GalvoLio.Uteis.Uteis.UsuarioSUPER = true;
+            }
+        }
+
+        [Fact]
         public void Group_screen_saves_an_edited_description()
         {
             using (var tela = new FrmGrupoMateriais())
@@ -107,7 +130,8 @@ namespace SuiteTests
         [Fact]
         public void Materials_and_requisitions_search_opens_the_chosen_record()
         {
-            modelo.ExecuteNonQuery("INSERT INTO REQUISICAO (usuario_id, dt_inclusao, observacao, status, finalizado) VALUES (8, '2026-03-02', 'Obra Norte', 1, 0)");
+            // The second requisition is of a user who is no longer in the user list.
+            modelo.ExecuteNonQuery("INSERT INTO REQUISICAO (usuario_id, dt_inclusao, observacao, status, finalizado) VALUES (8, '2026-03-02', 'Obra Norte', 1, 0), (9, '2026-03-03', 'Obra Sul', 1, 0)");
             Action<FrmBuscaModelo, string, int> escolhe = (busca, coluna, id) =>
             {
                 DataGridView grade = Todos<DataGridView>(busca).Single();
@@ -174,6 +198,25 @@ namespace SuiteTests
             QuandoAbrir<Form>(caixa => Todos<Button>(caixa).Single(b => b.Text == botao).PerformClick(), f => f.GetType().Name.Contains("MessageBox"));
         }
 
+        /// <summary>Runs acao answering OK to each message box it shows.</summary>
+        internal static void RespondendoOk(Action acao)
+        {
+            EventHandler ok = (s, e) =>
+            {
+                foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    Todos<Button>(caixa).Single(b => b.Text == "OK").PerformClick();
+            };
+            Application.Idle += ok;
+            try
+            {
+                acao();
+            }
+            finally
+            {
+                Application.Idle -= ok;
+            }
+        }
+
         [Fact]
         public void New_requisition_is_saved_with_the_items_picked_for_it()
         {
@@ -223,28 +266,46 @@ namespace SuiteTests
             }
         }
 
+        private static void Entrega(int detalhe, decimal quantidade)
+        {
+            using (var tela = new FrmAtendimentoRequisicoes())
+            {
+                tela.Show();
+                DataGridView grade = Todos<DataGridView>(tela).Single();
+                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["detalhe_id"].Value) == detalhe).Cells["Material"];
+                QuandoAbrir<GalvoLio.Cadastros.Requisições.FrmAtendimentoDetalhe>(atendimento =>
+                {
+                    Controle<NumericUpDown>(atendimento, "NumeQtdHistorico").Value = quantidade;
+                    Controle<Button>(atendimento, "btnSalvar").PerformClick();
+                });
+                typeof(FrmAtendimentoRequisicoes).GetMethod("Atende", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tela, null);
+            }
+        }
+
         [Fact]
         public void Delivering_items_moves_the_requisition_to_partly_served_then_concluded()
         {
-            Action<int, decimal> entrega = (detalhe, quantidade) =>
-            {
-                using (var tela = new FrmAtendimentoRequisicoes())
-                {
-                    tela.Show();
-                    DataGridView grade = Todos<DataGridView>(tela).Single();
-                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["detalhe_id"].Value) == detalhe).Cells["Material"];
-                    QuandoAbrir<GalvoLio.Cadastros.Requisições.FrmAtendimentoDetalhe>(atendimento =>
-                    {
-                        Controle<NumericUpDown>(atendimento, "NumeQtdHistorico").Value = quantidade;
-                        Controle<Button>(atendimento, "btnSalvar").PerformClick();
-                    });
-                    typeof(FrmAtendimentoRequisicoes).GetMethod("Atende", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tela, null);
-                }
-            };
-            entrega(2, 4);
+            Entrega(2, 4);
             Assert.Equal("2 False", modelo.getResult("select status, finalizado from REQUISICAO where requisicao_id = 1").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Single());
-            entrega(1, 50);
+            Entrega(1, 50);
             Assert.Equal("4 True", modelo.getResult("select status, finalizado from REQUISICAO where requisicao_id = 1").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Single());
+        }
+
+        [Fact]
+        public void Deliveries_are_held_to_the_stock_and_to_what_is_left_of_the_item()
+        {
+            // 250 of the 280 cables leave for another site, so the 50 asked for are more than the 30 in stock.
+            modelo.ExecuteNonQuery("INSERT INTO MOVIMENTACOES (estoque_id, material_id, tipo_mov, dt_solicitacao, dt_movimentacao, tempo, usuario_id, status, quantidade, observacao) VALUES (1, 1, 'S', '2026-03-02', '2026-03-02', 0, 7, 4, 250, 'Obra Norte')");
+            RespondendoOk(() =>
+            {
+                Entrega(1, 20);
+                Entrega(2, 3);
+                Entrega(2, 3);
+                Entrega(2, 1);
+            });
+            // The 20 cables fit the stock; the second 3 tubes would pass the 4 asked for and are refused.
+            Assert.Equal(new[] { "1 20 2", "2 4 4" }, modelo.getResult("select d.detalhe_id, sum(h.quantidade), d.status from DETALHE_REQUISICAO d inner join DETALHE_HISTORICO h on h.detalhe_id = d.detalhe_id group by d.detalhe_id, d.status order by d.detalhe_id")
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToInt32(r[1]) + " " + r[2]));
         }
 
         [Fact]

@@ -62,7 +62,13 @@ namespace SuiteTests
             int semDono = Fila(71, "UPDATE", "NGES_TELEFONE");
             int feita = Fila(31, "INSERT", "NGES_LISTA", 1);
 
-            new FrmMain(5).EnvioWcf();
+            // A timer pass that finds the database out of reach does not stop the next one.
+            var tela = new FrmMain(5);
+            System.Reflection.MethodInfo passo = typeof(FrmMain).GetMethod("timer1_Tick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            MelvoLio.Uteis.ConnectionString = "DataSource=localhost; Port=1; DataBase=/tmp/lorravex.fdb;User=SYSDBA; Password=masterkey";
+            Assert.ThrowsAny<Exception>(() => passo.Invoke(tela, new object[] { null, EventArgs.Empty }));
+            MelvoLio.Uteis.ConnectionString = Banco.Conexao;
+            passo.Invoke(tela, new object[] { null, EventArgs.Empty });
 
             Assert.Equal("1 GRAVADO NGES_Usuario 7 COM SUCESSO", Status(usuario));
             Assert.Equal("ANA", ((NGES_Usuario)ServicoNavisWeb.Dados["NGES_Usuario"][7]).nome);
