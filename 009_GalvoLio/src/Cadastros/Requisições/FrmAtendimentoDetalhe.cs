@@ -166,7 +166,7 @@ namespace GalvoLio.Cadastros.Requisições
                 TimeSpan tempoMinutos = _Movimentacao.dt_movimentacao - _Movimentacao.dt_solicitacao;
                 _Movimentacao.tempo = (int)tempoMinutos.TotalMinutes;
                 _Movimentacao.usuario_id = this._idUsuario;
-                _Movimentacao.status = 4;
+                _Movimentacao.status = (int)StatusMovimentacoes.Concluido;
                 _Movimentacao.estoque_id = 1;
                 // The cast drops the fraction, so a delivery of 2.75 is recorded as an outflow of
                 // 2 while the history row below keeps 2.75.
@@ -184,17 +184,17 @@ namespace GalvoLio.Cadastros.Requisições
                 this._DetalheBLL.InserirHistoricoDetalheRequisicao(_historico);
 
                 // This is re-read after the insert so the total includes this delivery. Equal to
-                // the requested quantity sets status 4, anything else sets 2.
+                // the requested quantity sets Concluido, anything else ParcialmenteAtendido.
                 decimal qtdTotalItemHistorico = this._DetalheBLL.VerificaHistoricoDetalhe(this._idAtual);
                 if (qtdTotalItemHistorico == NumQtd.Value)
                 {
-                    this.cmbStatus.SelectedValue = 4;
-                    this._DetalheBLL.UpdateStatusDetalheRequisicao(4, this._idAtual);
+                    this.cmbStatus.SelectedValue = (int)StatusDetalhesRequisicoes.Concluido;
+                    this._DetalheBLL.UpdateStatusDetalheRequisicao((int)StatusDetalhesRequisicoes.Concluido, this._idAtual);
                 }
                 else
                 {
-                    this.cmbStatus.SelectedValue = 2;
-                    this._DetalheBLL.UpdateStatusDetalheRequisicao(2, this._idAtual);
+                    this.cmbStatus.SelectedValue = (int)StatusDetalhesRequisicoes.ParcialmenteAtendido;
+                    this._DetalheBLL.UpdateStatusDetalheRequisicao((int)StatusDetalhesRequisicoes.ParcialmenteAtendido, this._idAtual);
                 }
                 this.AtualizaStatusRequisicao();
 
@@ -233,13 +233,13 @@ namespace GalvoLio.Cadastros.Requisições
                    
                     if (qtdTotalItemHistorico == NumQtd.Value)
                     {
-                        this.cmbStatus.SelectedValue = 4;
-                        this._DetalheBLL.UpdateStatusDetalheRequisicao(4, this._idAtual);
+                        this.cmbStatus.SelectedValue = (int)StatusDetalhesRequisicoes.Concluido;
+                        this._DetalheBLL.UpdateStatusDetalheRequisicao((int)StatusDetalhesRequisicoes.Concluido, this._idAtual);
                     }
                     else
                     {
-                        this.cmbStatus.SelectedValue = 2;
-                        this._DetalheBLL.UpdateStatusDetalheRequisicao(2, this._idAtual);
+                        this.cmbStatus.SelectedValue = (int)StatusDetalhesRequisicoes.ParcialmenteAtendido;
+                        this._DetalheBLL.UpdateStatusDetalheRequisicao((int)StatusDetalhesRequisicoes.ParcialmenteAtendido, this._idAtual);
                     }
                     this.AtualizaStatusRequisicao();
 
