@@ -233,33 +233,33 @@ namespace GalvoLio.Cadastros
 
         private void ConfiguraEventosAlteracao(Control obj)
         {
-            EventHandler eventThing;
+            EventHandler eventHandler;
 
             foreach (Control ctl in obj.Controls)
             {
                 // One handler per control is added recursively through GroupBoxes. Calling this
                 // more than once would attach duplicate handlers.
-                eventThing = new EventHandler(this.AdministraEdicao);
+                eventHandler = new EventHandler(this.AdministraEdicao);
 
                 if ((ctl is TextBox))
                 {
-                    ((TextBox)ctl).TextChanged += eventThing;
+                    ((TextBox)ctl).TextChanged += eventHandler;
                 }
                 else if ((ctl is CheckBox))
                 {
-                    ((CheckBox)ctl).CheckedChanged += eventThing;
+                    ((CheckBox)ctl).CheckedChanged += eventHandler;
                 }
                 else if ((ctl is RadioButton))
                 {
-                    ((RadioButton)ctl).CheckedChanged += eventThing;
+                    ((RadioButton)ctl).CheckedChanged += eventHandler;
                 }
                 else if ((ctl is DateTimePicker))
                 {
-                    ((DateTimePicker)ctl).ValueChanged += eventThing;
+                    ((DateTimePicker)ctl).ValueChanged += eventHandler;
                 }
                 else if ((ctl is ComboBox))
                 {
-                    ((ComboBox)ctl).SelectedIndexChanged += eventThing;
+                    ((ComboBox)ctl).SelectedIndexChanged += eventHandler;
                 }
                 else if (ctl is GroupBox)
                 {
@@ -267,7 +267,7 @@ namespace GalvoLio.Cadastros
                 }
                 else if ((ctl is NumericUpDown))
                 {
-                    ((NumericUpDown)ctl).ValueChanged += eventThing;
+                    ((NumericUpDown)ctl).ValueChanged += eventHandler;
                 }
             }
         }
