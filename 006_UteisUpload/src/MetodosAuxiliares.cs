@@ -78,7 +78,7 @@ namespace UteisUpload
                 // Both values are needed. If either is missing, the method returns an empty string
                 // and shows no message.
                 if (!String.IsNullOrEmpty(server) && !String.IsNullOrEmpty(database))
-                    connection = "Server=" + server + "; DataBase=" + database + ";UserId=SYSDBA; Password=masterkey";
+                    connection = "Server=" + server + "; DataBase=" + database + ";UserId=SYSDBA; Password=" + GetIniValue("Configuracao", "Password", fileIni);
                 // When the key is absent, LocalXml keeps any earlier value.
                 if (!String.IsNullOrEmpty(localSalvarXml))
                     LocalXml = localSalvarXml;

@@ -36,7 +36,7 @@ namespace MelvoLio
             if (File.Exists(iniFile))
             {
                 if (!String.IsNullOrEmpty(server) && !String.IsNullOrEmpty(database))
-                    connString = "DataSource=" + server + "; DataBase=" + database + ";User=SYSDBA; Password=masterkey";
+                    connString = "DataSource=" + server + "; DataBase=" + database + ";User=SYSDBA; Password=" + GetIniValue("Configuracao", "Password", iniFile);
             }
             else
                 System.Windows.Forms.MessageBox.Show(String.Format("Não foi possivel conectar ao banco de dados. Por favor verificar o arquivo '.ini'.\n ConnectionString: {0}, Pesquisando arquivo .ini em: {1}", connString, iniFile), "Atenção",
