@@ -261,8 +261,6 @@ namespace SeltaVo.Forms
                 this.Cursor = Cursors.Default;
                 DaldeLix.Uteis.CloseWaitScreen();
                 MessageBox.Show("Ocorreu o seguinte erro: " + ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                // The exception is rethrown after the message, so it leaves the click handler.
-                throw;
             }
 
         }

@@ -284,8 +284,6 @@ namespace SeltaVo.Forms
                 this.Cursor = Cursors.Default;
                 Uteis.CloseWaitScreen();
                 MessageBox.Show("Ocorreu o seguinte erro: " + Ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // The exception is rethrown after the message box.
-                throw;
             }
         }
 
