@@ -112,8 +112,7 @@ namespace SellaVik
         if (minDtInicio != null && maxDtFim != null)
         {
           // The phase duration counts working days across the span of its tasks, using the loaded
-          // holidays and configuration. It is assigned only to the phase objects loaded in this
-          // method, and nothing is written back to the database here.
+          // holidays and configuration.
           fase.Duracao = MetodosAuxiliares.DiasUteisLorravexGE(minDtInicio.DtInicio, maxDtFim.DtTermino, Listferiados, conf);
         }
         else
@@ -121,6 +120,7 @@ namespace SellaVik
           // With no tasks, the duration is taken from the phase's own dates.
           fase.Duracao = MetodosAuxiliares.DiasUteisLorravexGE(fase.DtInicio, fase.DtTermino, Listferiados, conf);
         }
+        repFb.UpdateDuracaoFase(fase.Sequencia, fase.Duracao);
       }
     }
 

@@ -233,6 +233,12 @@ namespace LorravexPertDAL
                 new FbParameter("@dtini", dtIni), new FbParameter("@dtfim", dtFim), new FbParameter("@sequencia", sequencia));
         }
 
+        public Boolean UpdateDuracaoFase(Int32 sequencia, Int32 duracao)
+        {
+            return Executa("UPDATE OS_FASECAPA SET DURACAO = @duracao WHERE SEQUENCIA = @sequencia",
+                new FbParameter("@duracao", duracao), new FbParameter("@sequencia", sequencia));
+        }
+
         public Boolean UpdateColunasPertPorTarefa(Atividade atividade)
         {
             return Executa("UPDATE DR_TAREFAS SET DATAINICIO = @dtini, DATATERMINO = @dtfim, DURACAO = @duracao, ES = @es, EF = @ef, LS = @ls, LF = @lf, S = @s WHERE SEQUENCIA = @sequencia",

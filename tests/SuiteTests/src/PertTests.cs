@@ -43,6 +43,10 @@ namespace SuiteTests
             aplicacao.InsertPredecessor(new Pert_Predecessores { SeqItemPai = 302, SeqPredecessor = 301, TipoItem = "T" });
             aplicacao.InsertPredecessor(new Pert_Predecessores { SeqItemPai = 303, SeqPredecessor = 301, Isinal = "", Tsinal = "+", Tvalor = 2, TipoItem = "T" });
 
+            // The phase's working days over its tasks (19/04 to 23/04 less the holiday) are saved.
+            aplicacao.RecalculaPertPorProjetoFasesTarefas(2);
+            Assert.Equal(4, aplicacao.CarregaFaseNavisGe(30).Duracao);
+
             PertBll.RecalculoPert();
 
             List<Atividade> tarefas = aplicacao.CarregaTarefasNavisGe(2);
