@@ -99,7 +99,7 @@ namespace Entities
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_quantidade", DbType="Decimal(15,15) NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_quantidade", DbType="Decimal(15,2) NOT NULL")]
 		public decimal quantidade
 		{
 			get
