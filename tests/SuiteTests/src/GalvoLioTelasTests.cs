@@ -264,6 +264,13 @@ namespace SuiteTests
                 Assert.Equal(2, Controle<ComboBox>(tela, "cmbMaterial").SelectedValue);
                 Assert.Equal(6, Controle<NumericUpDown>(tela, "NumQtd").Value);
             }
+            // An item not yet saved, of a new requisition, opens on its material too.
+            var item = new Entities.DETALHE_REQUISICAO { material_id = 2, quantidade = 4, status = 1, dt_inclusao = DateTime.Today };
+            using (var tela = new GalvoLio.Cadastros.Requisições.FrmRequisicaoDetalhe { _DETALHE = item, _statusAtual = "A", _statusAtualRequisicao = "I" })
+            {
+                tela.Show();
+                Assert.Equal(2, Controle<ComboBox>(tela, "cmbMaterial").SelectedValue);
+            }
         }
 
         private static void Entrega(int detalhe, decimal quantidade)

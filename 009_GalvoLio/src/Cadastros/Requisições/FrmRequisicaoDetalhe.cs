@@ -381,6 +381,7 @@ namespace GalvoLio.Cadastros.Requisições
             else
             {
                 MudaStatus("I");
+                cmbGrupo.SelectedValue = _DetalheBLL.BuscaGrupoMaterial(_DETALHE.material_id);
                 AliemtaCampos();
             }
         }
